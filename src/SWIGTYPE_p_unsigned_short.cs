@@ -1,0 +1,28 @@
+namespace zalnetia {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque typed pointer with no element access and no ownership. It is never freed from here.
+/// </summary>
+public class SWIGTYPE_p_unsigned_short {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_unsigned_short(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// Gives subclasses a zero handle.
+  /// </summary>
+  protected SWIGTYPE_p_unsigned_short() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_unsigned_short obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
