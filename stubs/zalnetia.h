@@ -1,0 +1,105 @@
+// Stand-in for the native library ZalneTiaCSharpWrapper, which can't be had here (see README.md).
+// This header holds what its parts share: the C# enum and ReturnCode values, the callbacks into
+// .NET, the settings file reader, the buffers and the raw binary header.
+#pragma once
+#include <cstdint>
+#include <cstring>
+#include <map>
+#include <string>
+#include <utility>
+#include <vector>
+
+#define EXPORT extern "C" __attribute__((visibility("default")))
+
+namespace zt {
+
+// ReturnCode.cs
+enum ReturnCode : int {
+  OK = 1000,
+  TIMEOUT_REACHED = -1,
+  INVALID_ARGUMENTS = -3,
+  ALREADY_ACTIVE = -4,
+  NOT_ACTIVE = -5,
+  CAMERA_NOT_DETECTED = -2000,
+  CAMERA_NOT_INITIALIZED = -2001,
+  ELECTRONICS_FEATURE_NOT_SUPPORTED = -2006,
+  SETTING_NOT_FOUND = -4000,
+  FAILED_TO_SET_VALUE = -4001,
+  STATE_ACQUISITION_ALREADY_ACTIVE = -5000,
+  STATE_ACQUISITION_WAS_NOT_ACTIVE = -5001,
+  STATE_SHUTTER_NOT_SPECIFIED = -5200,
+  ROI_NOT_SUPPORTED = -7000,
+  ROI_SPATIAL_EXCEEDED_IMAGE_SIZE = -7011,
+  ROI_SPATIAL_NOT_DIVISIBLE_BY_RESTRICTION = -7012,
+  ROI_SPECTRAL_EXCEEDED_IMAGE_SIZE = -7021,
+  ROI_SPECTRAL_EXCEEDED_MAX_COUNT = -7022,
+  BINNING_NOT_SUPPORTED = -8000,
+  STAGE_SET_MOVE_SETTINGS_FAILED = -10101,
+  STAGE_OUT_OF_RANGE = -10300,
+  LINEPROFILER_NOT_CONNECTED = -11001,
+  LINEPROFILER_START_FAILED = -11020,
+  LINEPROFILER_STOP_FAILED = -11021,
+  NOT_IMPLEMENTED = -99999
+};
+
+// calib_matrix_e.cs: kinds 0 to 16
+const int CALIB_KINDS = 17;
+extern const char* const calibrationMatrixNames[CALIB_KINDS];
+
+// Callbacks registered by ZalneTiaCSharpWrapperHelpers.cs
+void throwArgumentNull(const char* message, const char* param);
+void throwArgumentOutOfRange(const char* message, const char* param);
+char* makeString(const std::string& s);  // .NET frees what this returns
+
+// Plain "key = value" text with '#' comments; false when the file can't be read.
+using Settings = std::map<std::string, std::string>;
+bool readSettings(const std::string& path, Settings& out);
+std::string setting(const Settings& s, const std::string& key, const std::string& fallback);
+double setting(const Settings& s, const std::string& key, double fallback);
+std::vector<double> numbers(const std::string& text);  // "1, 2, 3" -> {1, 2, 3}
+
+uint64_t nowNs();  // wall clock, ns since the epoch
+
+template <class T>
+struct ConstBuffer {
+  const T* data = nullptr;
+  uint64_t size = 0;
+  std::vector<T> own;  // set when the buffer holds a copy
+  void view(const std::vector<T>& v) { data = v.data(); size = v.size(); }
+  static ConstBuffer* copy(const std::vector<T>& v) {
+    ConstBuffer* b = new ConstBuffer();
+    b->own = v;
+    b->view(b->own);
+    return b;
+  }
+  std::vector<T> list() const { return std::vector<T>(data, data + size); }
+};
+
+struct calibration_parameters_t {
+  double pixelsize_x = 0, pixelsize_y = 0, aperture_size = 0, SF = 0;
+  uint32_t dw = 0;
+  uint16_t max_pixel_value = 0, bitshift = 0;
+};
+
+// The raw binary header: fixed fields, then properties, named double and int matrices.
+struct Header {
+  uint32_t spatial = 0, spectral = 0, resampledSpatial = 0, resampledSpectral = 0;
+  uint32_t integrationTime = 0, framePeriod = 0;
+  double calibrationTemperature = 0, temperatureAtStart = 0, temperatureAtEnd = 0;
+  calibration_parameters_t params;
+  uint32_t available = 0;  // bit k: calibration matrix k is available
+  std::vector<std::pair<std::string, std::string>> properties;
+  std::vector<std::pair<std::string, std::vector<double>>> doubleMatrices;
+  std::vector<std::pair<std::string, std::vector<int32_t>>> intMatrices;
+
+  std::vector<uint8_t> serialize() const;
+  bool parse(const uint8_t* raw, size_t size);  // false, and nothing changed, for foreign bytes
+  const std::string* property(const std::string& key) const;
+  void setProperty(const std::string& key, const std::string& value);
+  const std::vector<double>* doubleMatrix(const std::string& name) const;
+  void setDoubleMatrix(const std::string& name, const std::vector<double>& m);
+  const std::vector<int32_t>* intMatrix(const std::string& name) const;
+  void setIntMatrix(const std::string& name, const std::vector<int32_t>& m);
+};
+
+}  // namespace zt
