@@ -1,0 +1,98 @@
+using System.Threading;
+using Xunit;
+using zalnetia;
+
+public class StageTests {
+  static Stage FirstStage() {
+    var manager = new StageManager(Paths.Stub("stages.cfg"));
+    manager.detectStages();
+    return manager.getStageByIndex(0);
+  }
+
+  [Fact]
+  public void ManagerDetectsTheStagesItsConfigFileLists() {
+    var manager = new StageManager(Paths.Stub("stages.cfg"));
+    manager.detectStages();
+    Assert.Equal(2u, manager.getStageCount());
+    Assert.Null(manager.getStageByIndex(2));
+    Stage turntable = manager.getStageByIndex(1);
+    Assert.Equal("TURNTABLE", turntable.getId());
+    string text;
+    Assert.Equal(ReturnCode.ZALNETIA_OK, turntable.getType(out text));
+    Assert.Equal("rotary", text);
+    turntable.getUnits(out text);
+    Assert.Equal("deg", text);
+    turntable.getPositiveDirectionLabel(out text);
+    Assert.Equal("clockwise", text);
+    double value = 0;
+    turntable.getAbsoluteMin(ref value);
+    Assert.Equal(-180, value);
+    turntable.getDeceleration(ref value);
+    Assert.Equal(180, value);
+    bool connected = false;
+    Assert.Equal(ReturnCode.ZALNETIA_OK, turntable.isConnected(ref connected));
+    Assert.True(connected);
+
+    var none = new StageManager();
+    none.detectStages();
+    Assert.Equal(0u, none.getStageCount());
+  }
+
+  [Fact]
+  public void MoveTakesTheTimeItsProfileGives() {
+    Stage stage = FirstStage();
+    Assert.Equal(ReturnCode.ZALNETIA_OK, stage.setSpeed(40));
+    // 20 mm at 40 mm/s: 0.08 s to speed, 0.375 s cruising, 0.1 s to stop.
+    Assert.Equal(ReturnCode.ZALNETIA_OK, stage.moveAbsolute(20));
+    bool moving = false, atSpeed = false;
+    Thread.Sleep(200);
+    stage.getMoveStatus(ref moving, ref atSpeed);
+    Assert.True(moving);
+    Assert.True(atSpeed);
+    double position = 0;
+    stage.getPosition(ref position);
+    Assert.InRange(position, 2, 18);
+    Assert.False(stage.getMoveStatusFromPeriodicChecker(ref moving, ref atSpeed));
+    stage.setPeriodicMovementCheckRequired(true);
+    Assert.True(stage.getMoveStatusFromPeriodicChecker(ref moving, ref atSpeed));
+    Assert.True(moving);
+    Thread.Sleep(500);
+    stage.isMoving(ref moving);
+    Assert.False(moving);
+    stage.getPosition(ref position);
+    Assert.Equal(20, position, 6);
+    int raw = 0;
+    stage.getRawEncoderPosition(ref raw);
+    Assert.Equal(20000, raw);
+
+    Assert.Equal(ReturnCode.ZALNETIA_OK, stage.setCurrentAsZero());
+    stage.getPosition(ref position);
+    Assert.Equal(0, position, 6);
+    stage.getEncoderPosition(ref position);
+    Assert.Equal(20, position, 6);
+    Assert.Equal(ReturnCode.ZALNETIA_OK, stage.moveLeft());
+    stage.stop();
+    stage.isMoving(ref moving);
+    Assert.False(moving);
+  }
+
+  [Fact]
+  public void TargetOutsideTheLimitsOrSpeedAboveTheMaximumIsRefused() {
+    Stage stage = FirstStage();
+    double position = 0, speed = 0;
+    Assert.Equal(ReturnCode.ZALNETIA_STAGE_OUT_OF_RANGE, stage.moveAbsolute(101));
+    Assert.Equal(ReturnCode.ZALNETIA_STAGE_OUT_OF_RANGE, stage.moveRelative(-1));
+    bool moving = true;
+    stage.isMoving(ref moving);
+    Assert.False(moving);
+    stage.getPosition(ref position);
+    Assert.Equal(0, position);
+    Assert.Equal(ReturnCode.ZALNETIA_INVALID_ARGUMENTS, stage.setSpeed(51));
+    stage.getSpeed(ref speed);
+    Assert.Equal(20, speed);
+    bool negative = false, positive = true;
+    stage.getEndStop(ref negative, ref positive);
+    Assert.True(negative);
+    Assert.False(positive);
+  }
+}
