@@ -117,7 +117,7 @@ void Camera::fill(ImageLine& out, const std::vector<double>& image, uint64_t n) 
 // Waits for the cursor's next frame, then makes its image line. False when none came in time.
 bool Camera::next(Cursor& c, int options, uint32_t timeoutMs, ImageLine& out) {
   std::unique_lock<std::recursive_mutex> lock(m);
-  uint64_t began = steadyNs(), deadline = began + uint64_t(timeoutMs) * 1000000;
+  uint64_t began = steadyNs();
   out = ImageLine();
   if (options >= HSNR_RAW) {
     std::vector<double> s = hsnr;
@@ -125,13 +125,8 @@ bool Camera::next(Cursor& c, int options, uint32_t timeoutMs, ImageLine& out) {
     fill(out, project(s), hsnrFrom);
     return true;
   }
-  uint64_t avail;
-  while ((avail = available(steadyNs())) <= c.next) {
-    uint64_t now = steadyNs();
-    if (acquisition != ACQ_ACTIVE || now >= deadline) return false;
-    uint64_t due = startNs + (c.next + 1) * linePeriodNs(*this);
-    changed.wait_for(lock, std::chrono::nanoseconds(std::min(deadline, due) - now));
-  }
+  if (waitFrames(lock, c.next + 1, timeoutMs) != OK) return false;
+  uint64_t avail = available(steadyNs());
   if (avail - c.next > buffers) {
     c.lost += avail - buffers - c.next;
     c.next = avail - buffers;
@@ -144,6 +139,20 @@ bool Camera::next(Cursor& c, int options, uint32_t timeoutMs, ImageLine& out) {
   out.stat.behind_frames = avail - c.next;
   out.stat.processing_time_spent_us = (steadyNs() - began) / 1000;
   return true;
+}
+
+// Waits until `count` frames are complete: OK, NOT_ACTIVE when the acquisition stops, or
+// TIMEOUT_REACHED.
+int Camera::waitFrames(std::unique_lock<std::recursive_mutex>& lock, uint64_t count, uint32_t timeoutMs) {
+  uint64_t deadline = steadyNs() + uint64_t(timeoutMs) * 1000000;
+  for (;;) {
+    if (acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
+    uint64_t now = steadyNs();
+    if (available(now) >= count) return OK;
+    if (now >= deadline) return TIMEOUT_REACHED;
+    uint64_t due = startNs + count * linePeriodNs(*this);
+    changed.wait_for(lock, std::chrono::nanoseconds(std::min(deadline, due) - now));
+  }
 }
 
 void Camera::notify(int type, int value) {

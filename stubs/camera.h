@@ -64,6 +64,7 @@ struct ImageCallback {
   SetCamera setCamera = nullptr;
   Camera* camera = nullptr;
   int options = RAW;
+  Cursor cursor;
   ~ImageCallback();
 };
 struct NotificationCallback {
@@ -163,6 +164,7 @@ struct Camera {
   bool correct(std::vector<double>& s, int options) const;  // false when a correction lacks its data
   std::vector<double> project(const std::vector<double>& s) const;  // ROI, binning, flipping
   bool next(Cursor& c, int options, uint32_t timeoutMs, ImageLine& out);
+  int waitFrames(std::unique_lock<std::recursive_mutex>& lock, uint64_t count, uint32_t timeoutMs);
   void fill(ImageLine& out, const std::vector<double>& sensor, uint64_t n);
   void notify(int type, int value);
   int setShutter(bool open);

@@ -336,12 +336,6 @@ ZT_CONST_BUFFER(ConstBufferInt, int32_t)
 ZT_CONST_BUFFER(ConstBufferUnsignedChar, uint8_t)
 
 // ---- calibration_parameters_t
-#define ZT_FIELD(C, T, F)                                                          \
-  EXPORT void CSharp_zalnetia_##C##_##F##_set(C* o, T v) { o->F = v; }            \
-  EXPORT T CSharp_zalnetia_##C##_##F##_get(C* o) { return o->F; }
-#define ZT_NEW_DELETE(C)                                                           \
-  EXPORT C* CSharp_zalnetia_new_##C() { return new C(); }                          \
-  EXPORT void CSharp_zalnetia_delete_##C(C* o) { delete o; }
 
 ZT_FIELD(calibration_parameters_t, double, pixelsize_x)
 ZT_FIELD(calibration_parameters_t, double, pixelsize_y)

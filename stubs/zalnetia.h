@@ -11,6 +11,20 @@
 
 #define EXPORT extern "C" __attribute__((visibility("default")))
 
+// The entry points of a plain struct's fields; bools cross as 4-byte ints, structs by pointer.
+#define ZT_FIELD(C, T, F)                                                                \
+  EXPORT void CSharp_zalnetia_##C##_##F##_set(C* o, T v) { o->F = v; }                  \
+  EXPORT T CSharp_zalnetia_##C##_##F##_get(C* o) { return o->F; }
+#define ZT_BOOL_FIELD(C, F)                                                              \
+  EXPORT void CSharp_zalnetia_##C##_##F##_set(C* o, int v) { o->F = v != 0; }           \
+  EXPORT int CSharp_zalnetia_##C##_##F##_get(C* o) { return o->F; }
+#define ZT_STRUCT_FIELD(C, T, F)                                                         \
+  EXPORT void CSharp_zalnetia_##C##_##F##_set(C* o, T* v) { if (v) o->F = *v; }         \
+  EXPORT T* CSharp_zalnetia_##C##_##F##_get(C* o) { return &o->F; }
+#define ZT_NEW_DELETE(C)                                                                 \
+  EXPORT C* CSharp_zalnetia_new_##C() { return new C(); }                                \
+  EXPORT void CSharp_zalnetia_delete_##C(C* o) { delete o; }
+
 namespace zt {
 
 // ReturnCode.cs
