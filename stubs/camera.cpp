@@ -94,7 +94,7 @@ void Camera::fill(ImageLine& out, const std::vector<double>& image, uint64_t n) 
     uint16_t v = (uint16_t)std::min<double>(maxPixel(), std::round(image[i]));
     uint32_t band = i / so;
     out.pixels[i] = v;
-    out.flags[i] = v >= maxPixel() && (saturationEnd == 0 || (band >= saturationStart && band <= saturationEnd));
+    out.flags[i] = v >= maxPixel() && (saturationEnd == 0 || (band >= saturationStart && band < saturationEnd));
     out.maxima[i % so] = std::max(out.maxima[i % so], v);
   }
   out.buffer.view(out.pixels);
@@ -153,6 +153,32 @@ int Camera::waitFrames(std::unique_lock<std::recursive_mutex>& lock, uint64_t co
     uint64_t due = startNs + count * linePeriodNs(*this);
     changed.wait_for(lock, std::chrono::nanoseconds(std::min(deadline, due) - now));
   }
+}
+
+// The background is the mean of the frames, pixel by pixel, with their standard deviation.
+void Camera::setBackground(const std::vector<std::vector<double>>& frames) {
+  size_t size = frames.front().size();
+  background.assign(size, 0.0);
+  backgroundStd.assign(size, 0.0);
+  for (const auto& f : frames)
+    for (size_t i = 0; i < size; i++) background[i] += f[i] / frames.size();
+  for (const auto& f : frames)
+    for (size_t i = 0; i < size; i++) backgroundStd[i] += (f[i] - background[i]) * (f[i] - background[i]) / frames.size();
+  for (double& v : backgroundStd) v = std::sqrt(v);
+  backgroundCount = frames.size();
+  backgroundNs = steadyNs();
+  backgroundStatus = BG_CALCULATED;
+  notify(NOTIFY_BACKGROUND, BG_CALCULATED);
+}
+
+Camera::~Camera() {
+  {
+    std::lock_guard<std::recursive_mutex> lock(m);
+    acquisition = ACQ_STOPPED;
+    changed.notify_all();
+  }
+  for (std::thread* t : {&delivery, &backgroundWorker})
+    if (t->joinable()) t->join();
 }
 
 void Camera::notify(int type, int value) {

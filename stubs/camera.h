@@ -103,7 +103,8 @@ struct Camera {
   // the background, at sensor size
   std::vector<double> background, backgroundStd;
   int backgroundStatus = BG_NOT_CALCULATED;
-  uint64_t backgroundNs = 0;
+  uint64_t backgroundNs = 0, movingNext = 0;
+  uint32_t backgroundCount = 0;
   uint32_t backgrounds = 10, skipFrames = 0, ageLimitMs = 0;
   bool monitorAge = false;
   std::thread backgroundWorker;
@@ -137,7 +138,7 @@ struct Camera {
   int led = 0, autoMode = 0;
   std::map<int, int> triggerOutputs;
   uint32_t lens = 0;
-  uint32_t saturationStart = 0, saturationEnd = 0;
+  uint32_t saturationStart = 0, saturationEnd = 0;  // bands that mark saturation, end excluded; 0: all
   // the calibration, at sensor size
   std::vector<double> calibration[CALIB_KINDS];
   std::vector<int32_t> badPixels, badPixelsMatrix;
@@ -169,6 +170,8 @@ struct Camera {
   void notify(int type, int value);
   int setShutter(bool open);
   Header header();
+  void setBackground(const std::vector<std::vector<double>>& frames);
+  ~Camera();
 };
 
 }  // namespace zt
