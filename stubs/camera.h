@@ -174,4 +174,7 @@ struct Camera {
   ~Camera();
 };
 
+// Closes the shutter, averages n frames after the skipped ones, restores the shutter.
+int calculateBackground(Camera* c, uint32_t timeoutMs, uint32_t n);
+
 }  // namespace zt

@@ -73,7 +73,7 @@ static void failed(Camera* c) {
 }
 
 // Closes the shutter, skips the frames set, averages n frames and restores the shutter.
-static int calculate(Camera* c, uint32_t timeoutMs, uint32_t n) {
+int zt::calculateBackground(Camera* c, uint32_t timeoutMs, uint32_t n) {
   std::unique_lock<std::recursive_mutex> lock(c->m);
   if (!c->initialized) return CAMERA_NOT_INITIALIZED;
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
@@ -86,15 +86,15 @@ static int calculate(Camera* c, uint32_t timeoutMs, uint32_t n) {
   return result;
 }
 
-EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_0(Camera* c, uint32_t timeoutMs, uint32_t n) { return calculate(c, timeoutMs, n); }
-EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_1(Camera* c, uint32_t timeoutMs) { return calculate(c, timeoutMs, c->backgrounds); }
-EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_2(Camera* c) { return calculate(c, DEFAULT_TIMEOUT_MS, c->backgrounds); }
+EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_0(Camera* c, uint32_t timeoutMs, uint32_t n) { return calculateBackground(c, timeoutMs, n); }
+EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_1(Camera* c, uint32_t timeoutMs) { return calculateBackground(c, timeoutMs, c->backgrounds); }
+EXPORT int CSharp_zalnetia_Camera_calculateBackground__SWIG_2(Camera* c) { return calculateBackground(c, DEFAULT_TIMEOUT_MS, c->backgrounds); }
 
 EXPORT int CSharp_zalnetia_Camera_calculateBackgroundAsync__SWIG_0(Camera* c, uint32_t timeoutMs, uint32_t n) {
   NEEDS_INIT;
   if (c->backgroundWorker.joinable()) return ALREADY_ACTIVE;
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
-  c->backgroundWorker = std::thread([c, timeoutMs, n] { c->backgroundResult = calculate(c, timeoutMs, n); });
+  c->backgroundWorker = std::thread([c, timeoutMs, n] { c->backgroundResult = calculateBackground(c, timeoutMs, n); });
   return OK;
 }
 EXPORT int CSharp_zalnetia_Camera_calculateBackgroundAsync__SWIG_1(Camera* c, uint32_t timeoutMs) {

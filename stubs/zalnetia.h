@@ -31,6 +31,7 @@ namespace zt {
 enum ReturnCode : int {
   OK = 1000,
   TIMEOUT_REACHED = -1,
+  INVALID_HANDLE = -2,
   INVALID_ARGUMENTS = -3,
   ALREADY_ACTIVE = -4,
   NOT_ACTIVE = -5,

@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using Xunit;
 using zalnetia;
@@ -94,5 +95,37 @@ public class StageTests {
     stage.getEndStop(ref negative, ref positive);
     Assert.True(negative);
     Assert.False(positive);
+  }
+
+  [Fact]
+  public void StageStateReachesImageLinesAndRecordings() {
+    Stage stage = FirstStage();
+    Camera camera = BackgroundTests.Acquiring();
+    camera.setIncludeStageMetadata(stage);
+    ImageLineUnsignedShort line = camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000);
+    Assert.True(line.stage.valid);
+    Assert.False(line.stage.moving);
+
+    var recorder = new Recorder();
+    recorder.setCamera(camera);
+    recorder.setDestinationPath(FileTests.TempFile());
+    recorder.setWaitForStageTargetSpeedReached(true);
+    recorder.setStopStageWhenComplete(stage);
+    recorder.setAutoStopAfterFrames(5);
+    stage.setSpeed(40);
+    ulong moveStart = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() * 1_000_000;
+    // 0.08 s to reach 40 mm/s, then 0.375 s cruising towards 20 mm.
+    stage.moveAbsolute(20);
+    recorder.start();
+    FileTests.WaitFor(recorder, RecordingStatus.ZALNETIA_RECORDING_STOPPED);
+    Assert.Equal(5ul, recorder.getFramesWritten());
+    Assert.True(recorder.getFirstTimestampHost() > moveStart + 70_000_000);
+    bool moving = true;
+    stage.isMoving(ref moving);
+    Assert.False(moving);
+    double position = 0;
+    stage.getPosition(ref position);
+    Assert.InRange(position, 1, 19);
+    camera.stopAcquisition();
   }
 }
