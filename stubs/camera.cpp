@@ -362,10 +362,6 @@ EXPORT char* CSharp_zalnetia_CameraManager_getLibraryVersion() {
 }
 
 // ---- Camera: identity
-#define LOCK std::lock_guard<std::recursive_mutex> lock(c->m)
-#define NEEDS_INIT        \
-  LOCK;                   \
-  if (!c->initialized) return CAMERA_NOT_INITIALIZED
 
 EXPORT void CSharp_zalnetia_delete_Camera(Camera*) {}  // cameras belong to their manager
 

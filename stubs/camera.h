@@ -174,6 +174,12 @@ struct Camera {
   ~Camera();
 };
 
+// The camera entry points lock the camera; most need it initialised.
+#define LOCK std::lock_guard<std::recursive_mutex> lock(c->m)
+#define NEEDS_INIT \
+  LOCK;            \
+  if (!c->initialized) return CAMERA_NOT_INITIALIZED
+
 // Closes the shutter, averages n frames after the skipped ones, restores the shutter.
 int calculateBackground(Camera* c, uint32_t timeoutMs, uint32_t n);
 

@@ -8,10 +8,6 @@
 
 using namespace zt;
 
-#define LOCK std::lock_guard<std::recursive_mutex> lock(c->m)
-#define NEEDS_INIT        \
-  LOCK;                   \
-  if (!c->initialized) return CAMERA_NOT_INITIALIZED
 
 static const uint32_t DEFAULT_TIMEOUT_MS = 5000;
 

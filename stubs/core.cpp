@@ -73,6 +73,18 @@ std::vector<double> numbers(const std::string& text) {
   return v;
 }
 
+std::vector<Settings> numbered(const Settings& all, const std::string& word) {
+  std::vector<Settings> devices;
+  for (int n = 1;; n++) {
+    std::string prefix = word + " " + std::to_string(n) + " ";
+    Settings c;
+    for (auto& kv : all)
+      if (kv.first.compare(0, prefix.size(), prefix) == 0) c[kv.first.substr(prefix.size())] = kv.second;
+    if (c.empty()) return devices;
+    devices.push_back(c);
+  }
+}
+
 uint64_t nowNs() {
   return std::chrono::duration_cast<std::chrono::nanoseconds>(
              std::chrono::system_clock::now().time_since_epoch()).count();

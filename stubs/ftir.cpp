@@ -62,12 +62,7 @@ EXPORT void CSharp_zalnetia_delete_FTIRCameraManager(FTIRCameraManager* m) { del
 // Each connected "camera N key = value" entry of the config file, N from 1.
 EXPORT int CSharp_zalnetia_FTIRCameraManager_detectCameras(FTIRCameraManager* m) {
   m->cameras.clear();
-  for (int n = 1;; n++) {
-    std::string prefix = "camera " + std::to_string(n) + " ";
-    Settings c;
-    for (auto& kv : m->config)
-      if (kv.first.compare(0, prefix.size(), prefix) == 0) c[kv.first.substr(prefix.size())] = kv.second;
-    if (c.empty()) break;
+  for (const Settings& c : numbered(m->config, "camera")) {
     if (setting(c, "connected", "true") != "true") continue;
     auto cam = std::make_unique<FTIRCamera>();
     cam->config = c;

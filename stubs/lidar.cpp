@@ -64,12 +64,7 @@ EXPORT int CSharp_zalnetia_LidarManager_readLidarConfigFile(LidarManager* m, con
 // Each "lidar N key = value" entry of the config file, N from 1, with a valid type.
 EXPORT int CSharp_zalnetia_LidarManager_detectLidarsFromConfig(LidarManager* m) {
   size_t before = m->lidars.size();
-  for (int n = 1;; n++) {
-    std::string prefix = "lidar " + std::to_string(n) + " ";
-    Settings c;
-    for (auto& kv : m->config)
-      if (kv.first.compare(0, prefix.size(), prefix) == 0) c[kv.first.substr(prefix.size())] = kv.second;
-    if (c.empty()) break;
+  for (const Settings& c : numbered(m->config, "lidar")) {
     int type = (int)setting(c, "type", 0.0);
     if (validType(type)) add(m, type, c);
   }

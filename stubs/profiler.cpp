@@ -97,12 +97,7 @@ EXPORT ProfilerManager* CSharp_zalnetia_new_ProfilerManager__SWIG_1() { return n
 EXPORT void CSharp_zalnetia_delete_ProfilerManager(ProfilerManager* m) { delete m; }
 EXPORT int CSharp_zalnetia_ProfilerManager_detectProfilers(ProfilerManager* m) {
   m->profilers.clear();
-  for (int n = 1;; n++) {
-    std::string prefix = "profiler " + std::to_string(n) + " ";
-    Settings c;
-    for (auto& kv : m->config)
-      if (kv.first.compare(0, prefix.size(), prefix) == 0) c[kv.first.substr(prefix.size())] = kv.second;
-    if (c.empty()) break;
+  for (const Settings& c : numbered(m->config, "profiler")) {
     auto p = std::make_unique<Profiler3D>();
     p->config = c;
     m->profilers.push_back(std::move(p));

@@ -95,12 +95,7 @@ EXPORT void CSharp_zalnetia_StageManager_detectStages(StageManager* m) {
   m->stages.clear();
   Settings all;
   if (!readSettings(m->path, all)) return;
-  for (int n = 1;; n++) {
-    std::string prefix = "stage " + std::to_string(n) + " ";
-    Settings c;
-    for (auto& kv : all)
-      if (kv.first.compare(0, prefix.size(), prefix) == 0) c[kv.first.substr(prefix.size())] = kv.second;
-    if (c.empty()) break;
+  for (const Settings& c : numbered(all, "stage")) {
     if (setting(c, "connected", "true") != "true") continue;
     auto s = std::make_unique<Stage>();
     s->config = c;

@@ -74,6 +74,9 @@ bool readSettings(const std::string& path, Settings& out);
 std::string setting(const Settings& s, const std::string& key, const std::string& fallback);
 double setting(const Settings& s, const std::string& key, double fallback);
 std::vector<double> numbers(const std::string& text);  // "1, 2, 3" -> {1, 2, 3}
+// The devices a config file lists as "<word> N key = value", N from 1: each one's keys, the
+// prefix left out.
+std::vector<Settings> numbered(const Settings& all, const std::string& word);
 
 uint64_t nowNs();  // wall clock, ns since the epoch
 

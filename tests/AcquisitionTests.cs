@@ -5,7 +5,7 @@ using Xunit;
 using zalnetia;
 
 public class AcquisitionTests {
-  static ushort[] Pixels(ImageLineUnsignedShort line) {
+  internal static ushort[] Pixels(ImageLineUnsignedShort line) {
     var pixels = new ushort[line.buffer.size];
     line.buffer.copyToDestination(pixels);
     return pixels;
@@ -60,7 +60,7 @@ public class AcquisitionTests {
     }
   }
 
-  class Changes : NotificationCallback {
+  internal class Changes : NotificationCallback {
     public readonly List<(int, int)> seen = new List<(int, int)>();
     public Changes(Camera camera) : base(camera) { }
     public override void handle(int a_type, int a_value) {

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using Xunit;
 using zalnetia;
@@ -19,14 +17,6 @@ public class BackgroundTests {
     var values = new double[buffer.size];
     buffer.copyToDestination(values);
     return values;
-  }
-
-  class Changes : NotificationCallback {
-    public readonly List<(int, int)> seen = new List<(int, int)>();
-    public Changes(Camera camera) : base(camera) { }
-    public override void handle(int a_type, int a_value) {
-      lock (seen) seen.Add((a_type, a_value));
-    }
   }
 
   [Fact]
@@ -66,7 +56,7 @@ public class BackgroundTests {
   [Fact]
   public void BackgroundAveragesFramesTakenWithTheShutterClosed() {
     Camera camera = Acquiring();
-    var changes = new Changes(camera);
+    var changes = new AcquisitionTests.Changes(camera);
     camera.setNumberOfBackgrounds(4);
     camera.setBackgroundSkipFrames(1);
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.calculateBackground(1000));

@@ -4,12 +4,6 @@ using Xunit;
 using zalnetia;
 
 public class CalibrationTests {
-  static ushort[] Pixels(ImageLineUnsignedShort line) {
-    var pixels = new ushort[line.buffer.size];
-    line.buffer.copyToDestination(pixels);
-    return pixels;
-  }
-
   [Fact]
   public void CalibrationDataComesFromTheSettingsAndItsFormulas() {
     Camera camera = CameraTests.FirstCamera();
@@ -67,14 +61,14 @@ public class CalibrationTests {
     Camera camera = BackgroundTests.Acquiring();
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.calculateBackground(1000, 4));
     // RE undoes the signal's band and spatial factors: 0.5 DN/us for 1000 us everywhere.
-    Assert.All(Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RE, 1000)), p => Assert.InRange(p, (ushort)497, (ushort)503));
-    ushort[] repaired = Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RAW_BP, 1000));
+    Assert.All(AcquisitionTests.Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RE, 1000)), p => Assert.InRange(p, (ushort)497, (ushort)503));
+    ushort[] repaired = AcquisitionTests.Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RAW_BP, 1000));
     Assert.InRange(repaired[100] - (repaired[99] + repaired[101]) / 2.0, -1, 1);
 
     ImageLineUnsignedShort line = camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000);
     int size = (int)line.buffer.size;
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.applyMatrixCorrections(line.buffer.getDataPointer(), size, ImageOptions.ZALNETIA_RE));
-    Assert.All(Pixels(line), p => Assert.InRange(p, (ushort)497, (ushort)503));
+    Assert.All(AcquisitionTests.Pixels(line), p => Assert.InRange(p, (ushort)497, (ushort)503));
     Assert.Equal(ReturnCode.ZALNETIA_INVALID_ARGUMENTS, camera.applyMatrixCorrections(line.buffer.getDataPointer(), size - 1));
     Assert.Equal(ReturnCode.ZALNETIA_INVALID_ARGUMENTS, camera.applyMatrixCorrections(null, size));
     camera.stopAcquisition();
