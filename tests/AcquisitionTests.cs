@@ -52,6 +52,22 @@ public class AcquisitionTests {
     Assert.Equal(ReturnCode.ZALNETIA_CAMERA_NOT_INITIALIZED, idle.startAcquisition());
   }
 
+  [Fact]
+  public void LinesPastTheBuffersAreLost() {
+    Camera camera = CameraTests.FirstCamera(init: false);
+    camera.init(4);
+    camera.setIntegrationTime(500);
+    camera.setFramePeriod(1000);
+    camera.startAcquisition();
+    Thread.Sleep(30);
+    ImageLineUnsignedShort line = camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000);
+    camera.stopAcquisition();
+    // Only the last four lines were kept; the ones before them were lost.
+    Assert.True(line.stat.frame_number >= 26);
+    Assert.Equal(line.stat.frame_number, line.stat.read_lost_frames);
+    Assert.Equal(3u, line.stat.behind_frames);
+  }
+
   class Lines : ImageCallback {
     public readonly List<ulong> frames = new List<ulong>();
     public Lines(Camera camera) : base(camera, ImageOptions.ZALNETIA_RAW) { }

@@ -63,6 +63,16 @@ public class FileTests {
     Assert.Equal(-1.5f, reader.getDataIgnoreValue(ref valid));
     Assert.True(valid);
     Assert.True(reader.close());
+
+    var fromCamera = new FileWriter();
+    Assert.True(fromCamera.open(file));
+    Assert.True(fromCamera.writeHeader(CameraTests.FirstCamera(), "camera", true));
+    Assert.True(fromCamera.writeImage(new ushort[64 * 32], 64 * 32));
+    Assert.True(fromCamera.close());
+    Assert.True(reader.open(file));
+    Assert.Equal(("VNIR-STANDIN-1", "true"), (reader.getPropertyValue("camera id"), reader.getPropertyValue("re corrected")));
+    Assert.True(reader.getCalibrationMatrixAvailable(calib_matrix_e.ZALNETIA_CALIB_RE));
+    Assert.Equal(2ul, reader.getBadPixels().size);
   }
 
   [Fact]
@@ -138,6 +148,17 @@ public class FileTests {
     Assert.Equal(ReturnCode.ZALNETIA_OK, recorder.stop());
     Assert.Equal(5ul, recorder.getFramesWritten());
     Assert.Equal(4 * 2_000_000ul, recorder.getCurrentTimestampHost() - recorder.getFirstTimestampHost());
+
+    // A test scan reads the lines and writes nothing; a blocked background at end is left out.
+    string scan = TempFile();
+    recorder.setDestinationPath(scan);
+    recorder.setTestScan(true);
+    recorder.setBlockBackgroundAtEnd(true);
+    recorder.setAutoStopAfterFrames(2);
+    Assert.Equal(ReturnCode.ZALNETIA_OK, recorder.start());
+    WaitFor(recorder, RecordingStatus.ZALNETIA_RECORDING_BACKGROUND_AT_END_BLOCKED);
+    Assert.Equal(2ul, recorder.getFramesWritten());
+    Assert.False(File.Exists(scan));
     camera.stopAcquisition();
 
     var reader = new FileReader();
