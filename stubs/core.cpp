@@ -261,12 +261,10 @@ static bool notNull(const std::vector<T>* v) {
     v->reserve(capacity);                                                                                     \
     return v;                                                                                                 \
   }                                                                                                           \
-  EXPORT T CSharp_zalnetia_##N##_getitemcopy(std::vector<T>* v, int i) {                                      \
-    return inRange(v, i, 1, false) ? (*v)[i] : T();                                                           \
-  }                                                                                                           \
   EXPORT T CSharp_zalnetia_##N##_getitem(std::vector<T>* v, int i) {                                          \
     return inRange(v, i, 1, false) ? (*v)[i] : T();                                                           \
   }                                                                                                           \
+  EXPORT T CSharp_zalnetia_##N##_getitemcopy(std::vector<T>* v, int i) { return CSharp_zalnetia_##N##_getitem(v, i); } \
   EXPORT void CSharp_zalnetia_##N##_setitem(std::vector<T>* v, int i, T x) {                                  \
     if (inRange(v, i, 1, false)) (*v)[i] = x;                                                                 \
   }                                                                                                           \

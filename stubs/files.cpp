@@ -198,14 +198,33 @@ EXPORT uint32_t CSharp_zalnetia_FileReader_getImageOffsetInBytes(FileReader* r) 
 EXPORT ConstBuffer<uint8_t>* CSharp_zalnetia_FileReader_getRawBinaryHeader(FileReader* r) {
   return ConstBuffer<uint8_t>::copy(r->open ? r->header.serialize() : std::vector<uint8_t>());
 }
+// What the file's header holds, the reader answers as BinaryHeader does.
+#define ZT_FROM_HEADER(T, F) \
+  EXPORT T CSharp_zalnetia_FileReader_##F(FileReader* r) { return CSharp_zalnetia_BinaryHeader_##F(&r->header); }
+ZT_FROM_HEADER(ConstBuffer<double>*, getBackgroundAtStart)
+ZT_FROM_HEADER(ConstBuffer<double>*, getBackgroundAtEnd)
+ZT_FROM_HEADER(ConstBuffer<int32_t>*, getBadPixels)
+ZT_FROM_HEADER(uint32_t, getSpatialSize)
+ZT_FROM_HEADER(uint32_t, getSpectralSize)
+ZT_FROM_HEADER(uint32_t, getResampledSpatialSize)
+ZT_FROM_HEADER(uint32_t, getResampledSpectralSize)
+ZT_FROM_HEADER(uint32_t, getIntegrationTime)
+ZT_FROM_HEADER(uint32_t, getFramePeriod)
+ZT_FROM_HEADER(calibration_parameters_t*, getCalibrationParameters)
+ZT_FROM_HEADER(double, getCalibrationTemperature)
+ZT_FROM_HEADER(double, getTemperatureAtStart)
+ZT_FROM_HEADER(double, getTemperatureAtEnd)
+EXPORT ConstBuffer<double>* CSharp_zalnetia_FileReader_getCalibrationMatrix(FileReader* r, int k) {
+  return CSharp_zalnetia_BinaryHeader_getCalibrationMatrix(&r->header, k);
+}
+EXPORT int CSharp_zalnetia_FileReader_getCalibrationMatrixAvailable(FileReader* r, int k) {
+  return CSharp_zalnetia_BinaryHeader_getCalibrationMatrixAvailable(&r->header, k);
+}
 EXPORT char* CSharp_zalnetia_FileReader_getPropertyValue__SWIG_0(FileReader* r, const char* key, int* ok) {
-  const std::string* v = r->header.property(key ? key : "");
-  *ok = v != nullptr;
-  return makeString(v ? *v : "");
+  return CSharp_zalnetia_BinaryHeader_getPropertyValue__SWIG_0(&r->header, key, ok);
 }
 EXPORT char* CSharp_zalnetia_FileReader_getPropertyValue__SWIG_1(FileReader* r, const char* key) {
-  int ok;
-  return CSharp_zalnetia_FileReader_getPropertyValue__SWIG_0(r, key, &ok);
+  return CSharp_zalnetia_BinaryHeader_getPropertyValue__SWIG_1(&r->header, key);
 }
 static std::vector<double> doubles(FileReader* r, const std::string& name, int* ok) {
   const std::vector<double>* m = r->header.doubleMatrix(name);
@@ -216,25 +235,6 @@ static std::vector<int32_t> ints(FileReader* r, const std::string& name, int* ok
   const std::vector<int32_t>* m = r->header.intMatrix(name);
   *ok = m != nullptr;
   return m ? *m : std::vector<int32_t>();
-}
-EXPORT ConstBuffer<double>* CSharp_zalnetia_FileReader_getCalibrationMatrix(FileReader* r, int k) {
-  int ok;
-  return ConstBuffer<double>::copy(k >= 0 && k < CALIB_KINDS ? doubles(r, calibrationMatrixNames[k], &ok) : std::vector<double>());
-}
-EXPORT int CSharp_zalnetia_FileReader_getCalibrationMatrixAvailable(FileReader* r, int k) {
-  return k >= 0 && k < CALIB_KINDS && (r->header.available >> k & 1);
-}
-EXPORT ConstBuffer<double>* CSharp_zalnetia_FileReader_getBackgroundAtStart(FileReader* r) {
-  int ok;
-  return ConstBuffer<double>::copy(doubles(r, "BACKGROUND_AT_START", &ok));
-}
-EXPORT ConstBuffer<double>* CSharp_zalnetia_FileReader_getBackgroundAtEnd(FileReader* r) {
-  int ok;
-  return ConstBuffer<double>::copy(doubles(r, "BACKGROUND_AT_END", &ok));
-}
-EXPORT ConstBuffer<int32_t>* CSharp_zalnetia_FileReader_getBadPixels(FileReader* r) {
-  int ok;
-  return ConstBuffer<int32_t>::copy(ints(r, "BAD_PIXELS", &ok));
 }
 EXPORT ConstBuffer<double>* CSharp_zalnetia_FileReader_getDoubleMatrix__SWIG_0(FileReader* r, const char* key, int* ok) {
   return ConstBuffer<double>::copy(doubles(r, key ? key : "", ok));
@@ -250,18 +250,6 @@ EXPORT ConstBuffer<int32_t>* CSharp_zalnetia_FileReader_getIntMatrix__SWIG_1(Fil
   int ok;
   return ConstBuffer<int32_t>::copy(ints(r, key ? key : "", &ok));
 }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getSpatialSize(FileReader* r) { return r->header.spatial; }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getSpectralSize(FileReader* r) { return r->header.spectral; }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getResampledSpatialSize(FileReader* r) { return r->header.resampledSpatial; }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getResampledSpectralSize(FileReader* r) { return r->header.resampledSpectral; }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getIntegrationTime(FileReader* r) { return r->header.integrationTime; }
-EXPORT uint32_t CSharp_zalnetia_FileReader_getFramePeriod(FileReader* r) { return r->header.framePeriod; }
-EXPORT calibration_parameters_t* CSharp_zalnetia_FileReader_getCalibrationParameters(FileReader* r) {
-  return new calibration_parameters_t(r->header.params);
-}
-EXPORT double CSharp_zalnetia_FileReader_getCalibrationTemperature(FileReader* r) { return r->header.calibrationTemperature; }
-EXPORT double CSharp_zalnetia_FileReader_getTemperatureAtStart(FileReader* r) { return r->header.temperatureAtStart; }
-EXPORT double CSharp_zalnetia_FileReader_getTemperatureAtEnd(FileReader* r) { return r->header.temperatureAtEnd; }
 EXPORT float CSharp_zalnetia_FileReader_getDataIgnoreValue__SWIG_0(FileReader* r, int* valid) {
   const std::string* v = r->header.property("data ignore value");
   *valid = v != nullptr;

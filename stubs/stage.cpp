@@ -190,7 +190,7 @@ EXPORT int CSharp_zalnetia_Stage_getMoveStatusFromPeriodicChecker(Stage* s, int*
   return s->periodicCheck && CSharp_zalnetia_Stage_getMoveStatus(s, moving, atSpeed) == OK;
 }
 EXPORT int CSharp_zalnetia_Stage_isConnected(Stage* s, int* connected) {
-  *connected = 1;
+  *connected = setting(s->config, "connected", "true") == "true";
   return OK;
 }
 

@@ -123,3 +123,23 @@ struct Header {
 };
 
 }  // namespace zt
+
+// The BinaryHeader entry points (core.cpp) that FileReader answers with too.
+#define ZT_HEADER_GETTER(T, F) EXPORT T CSharp_zalnetia_BinaryHeader_##F(zt::Header* h);
+ZT_HEADER_GETTER(zt::ConstBuffer<double>*, getBackgroundAtStart)
+ZT_HEADER_GETTER(zt::ConstBuffer<double>*, getBackgroundAtEnd)
+ZT_HEADER_GETTER(zt::ConstBuffer<int32_t>*, getBadPixels)
+ZT_HEADER_GETTER(uint32_t, getSpatialSize)
+ZT_HEADER_GETTER(uint32_t, getSpectralSize)
+ZT_HEADER_GETTER(uint32_t, getResampledSpatialSize)
+ZT_HEADER_GETTER(uint32_t, getResampledSpectralSize)
+ZT_HEADER_GETTER(uint32_t, getIntegrationTime)
+ZT_HEADER_GETTER(uint32_t, getFramePeriod)
+ZT_HEADER_GETTER(zt::calibration_parameters_t*, getCalibrationParameters)
+ZT_HEADER_GETTER(double, getCalibrationTemperature)
+ZT_HEADER_GETTER(double, getTemperatureAtStart)
+ZT_HEADER_GETTER(double, getTemperatureAtEnd)
+EXPORT zt::ConstBuffer<double>* CSharp_zalnetia_BinaryHeader_getCalibrationMatrix(zt::Header* h, int kind);
+EXPORT int CSharp_zalnetia_BinaryHeader_getCalibrationMatrixAvailable(zt::Header* h, int kind);
+EXPORT char* CSharp_zalnetia_BinaryHeader_getPropertyValue__SWIG_0(zt::Header* h, const char* key, int* ok);
+EXPORT char* CSharp_zalnetia_BinaryHeader_getPropertyValue__SWIG_1(zt::Header* h, const char* key);
