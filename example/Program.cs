@@ -50,6 +50,7 @@ static class Program {
     }
     Check(recorder.stop(), "stop recording");
     Check(camera.stopAcquisition(), "stopAcquisition");
+    GC.KeepAlive(manager);  // the camera belongs to it
     Console.WriteLine("Recorded " + recorder.getFramesWritten() + " frames to " + file);
 
     var reader = new FileReader();

@@ -11,6 +11,7 @@
 #include <dirent.h>
 #include <memory>
 #include <sstream>
+#include <sys/resource.h>
 
 namespace zt {
 
@@ -27,19 +28,34 @@ uint64_t Camera::available(uint64_t now) const {
   return acquisition == ACQ_ACTIVE && now > startNs ? (now - startNs) / linePeriodNs(*this) : 0;
 }
 
-// One exposure e: a dark level with a little noise, plus, while the shutter is open, a signal that
-// grows with the integration time, band and spatial position, clipped at the maximum pixel value.
+Cursor Camera::fromNow() const {
+  Cursor c;
+  c.next = available(steadyNs());
+  c.hsnr = hsnrImages;
+  return c;
+}
+
+void Camera::exposed() {
+  if (acquisition != ACQ_ACTIVE) exposures.clear();  // only an acquisition's lines look back
+  exposures.push_back({steadyNs(), shutter == SHUTTER_OPEN || shutter == SHUTTER_PENDING_CLOSE, integration});
+}
+
+// One exposure e: a dark level with a little noise, plus, while the shutter was open when it ended,
+// a signal that grows with its integration time, band and spatial position, clipped at the maximum
+// pixel value.
 std::vector<double> Camera::averageOf(uint64_t from, uint32_t count) const {
   uint32_t w = sensorSpatial(), b = sensorSpectral();
   double dark = setting("dark level", 100), perUs = setting("signal per us", 0.5);
-  bool open = shutter == SHUTTER_OPEN || shutter == SHUTTER_PENDING_CLOSE;
   std::vector<double> s(size_t(w) * b, 0.0);
-  for (uint64_t e = from; e < from + count; e++)
+  for (uint64_t e = from; e < from + count; e++) {
+    uint64_t end = startNs + (e + 1) * uint64_t(framePeriod) * 1000;
+    auto taken = std::find_if(exposures.rbegin(), exposures.rend() - 1, [&](const Exposure& x) { return x.since < end; });
     for (uint32_t y = 0; y < b; y++)
       for (uint32_t x = 0; x < w; x++) {
-        double signal = open ? perUs * integration * (1 + 0.1 * (y % 10)) * (1 + 0.5 * x / w) : 0;
+        double signal = taken->open ? perUs * taken->integration * (1 + 0.1 * (y % 10)) * (1 + 0.5 * x / w) : 0;
         s[size_t(y) * w + x] += std::min<double>(maxPixel(), std::round(dark + (x + 2 * y + e) % 3 + signal));
       }
+  }
   for (double& v : s) v /= count;
   return s;
 }
@@ -54,20 +70,39 @@ bool Camera::correct(std::vector<double>& s, int options) const {
     for (size_t i = 0; i < s.size(); i++)
       s[i] = std::max(0.0, s[i] - background[i]) * (kind == RE ? calibration[0][i] : 1.0);
   }
-  if (kind == RAW_BP) {
-    uint32_t w = sensorSpatial();
-    std::vector<double> raw = s;
-    for (const bad_pixel_t& p : corrections) {
-      std::vector<double> near;
-      for (int x : {p.x_left, p.x_right})
-        if (x >= 0) near.push_back(raw[size_t(p.y) * w + x]);
-      if (near.empty())
-        for (int y : {p.y_up, p.y_down})
-          if (y >= 0) near.push_back(raw[size_t(y) * w + p.x]);
-      if (!near.empty()) s[size_t(p.y) * w + p.x] = (near.front() + near.back()) / 2;
-    }
-  }
+  if (kind == RAW_BP) repairBadPixels(s, corrections, sensorSpatial());
   return true;
+}
+
+std::vector<bad_pixel_t> badPixelNeighbours(const std::vector<double>& bad, uint32_t w) {
+  std::vector<bad_pixel_t> out;
+  int b = w ? bad.size() / w : 0;
+  auto good = [&](int x, int y) { return bad[size_t(y) * w + x] == 0; };
+  for (size_t i = 0; i < bad.size(); i++) {
+    if (bad[i] == 0) continue;
+    bad_pixel_t p;
+    p.x = i % w;
+    p.y = i / w;
+    for (int x = p.x - 1; x >= 0 && p.x_left < 0; x--) if (good(x, p.y)) p.x_left = x;
+    for (int x = p.x + 1; x < int(w) && p.x_right < 0; x++) if (good(x, p.y)) p.x_right = x;
+    for (int y = p.y - 1; y >= 0 && p.y_up < 0; y--) if (good(p.x, y)) p.y_up = y;
+    for (int y = p.y + 1; y < b && p.y_down < 0; y++) if (good(p.x, y)) p.y_down = y;
+    out.push_back(p);
+  }
+  return out;
+}
+
+void repairBadPixels(std::vector<double>& s, const std::vector<bad_pixel_t>& pixels, uint32_t w) {
+  std::vector<double> raw = s;
+  for (const bad_pixel_t& p : pixels) {
+    std::vector<double> near;
+    for (int x : {p.x_left, p.x_right})
+      if (x >= 0) near.push_back(raw[size_t(p.y) * w + x]);
+    if (near.empty())
+      for (int y : {p.y_up, p.y_down})
+        if (y >= 0) near.push_back(raw[size_t(y) * w + p.x]);
+    if (!near.empty()) s[size_t(p.y) * w + p.x] = (near.front() + near.back()) / 2;
+  }
 }
 
 // The image: the spatial ROI and the active bands, averaged over the bins, flipped if asked.
@@ -107,10 +142,10 @@ void Camera::fill(ImageLine& out, const std::vector<double>& image, uint64_t n) 
   out.timestamp_host_ns = startHostNs + (n + 1) * linePeriodNs(*this);
   out.stage = ImageLine::stage_t();
   if (stage) {
-    uint64_t now = steadyNs();
+    uint64_t taken = startNs + (n + 1) * linePeriodNs(*this);
     out.stage.valid = true;
-    out.stage.moving = stage->moving(now);
-    out.stage.target_speed_reached = stage->targetSpeedReached(now);
+    out.stage.moving = stage->moving(taken);
+    out.stage.target_speed_reached = stage->targetSpeedReached(taken);
   }
 }
 
@@ -121,7 +156,8 @@ bool Camera::next(Cursor& c, int options, uint32_t timeoutMs, ImageLine& out) {
   out = ImageLine();
   if (options >= HSNR_RAW) {
     std::vector<double> s = hsnr;
-    if (s.empty() || !correct(s, options)) return false;
+    if (s.empty() || c.hsnr == hsnrImages || !correct(s, options)) return false;
+    c.hsnr = hsnrImages;
     fill(out, project(s), hsnrFrom);
     return true;
   }
@@ -242,7 +278,7 @@ static void calibrate(Camera& c) {
   auto wavelength = [&](double y, double x) { return first + step * y + 0.01 * (x - w / 2.0); };
   auto* m = c.calibration;
   m[0] = perPixel([&](uint32_t x, uint32_t y) { return 1 / ((1 + 0.1 * (y % 10)) * (1 + 0.5 * x / w)); });
-  m[1] = perPixel([&](uint32_t, uint32_t y) { return 0.9 - 0.4 * y / b; });
+  m[1] = perPixel([&](uint32_t, uint32_t y) { return 0.9 - 0.4 * (b > 1 ? y / (b - 1.0) : 0); });
   m[2] = m[1];
   m[3] = perBand([&](uint32_t y) { return wavelength(y, w / 2.0); });
   m[4] = perPixel([&](uint32_t x, uint32_t y) { return wavelength(y, x); });
@@ -270,24 +306,15 @@ static void calibrate(Camera& c) {
       c.badPixels.push_back(int32_t(i));
       c.badPixelsMatrix[size_t(i)] = 1;
     }
-  c.corrections.clear();
-  auto good = [&](int x, int y) { return !c.badPixelsMatrix[size_t(y) * w + x]; };
-  for (int32_t i : c.badPixels) {
-    bad_pixel_t p;
-    p.x = i % w;
-    p.y = i / w;
-    for (int x = p.x - 1; x >= 0 && p.x_left < 0; x--) if (good(x, p.y)) p.x_left = x;
-    for (int x = p.x + 1; x < int(w) && p.x_right < 0; x++) if (good(x, p.y)) p.x_right = x;
-    for (int y = p.y - 1; y >= 0 && p.y_up < 0; y--) if (good(p.x, y)) p.y_up = y;
-    for (int y = p.y + 1; y < int(b) && p.y_down < 0; y++) if (good(p.x, y)) p.y_down = y;
-    c.corrections.push_back(p);
-  }
+  c.corrections = badPixelNeighbours(std::vector<double>(c.badPixelsMatrix.begin(), c.badPixelsMatrix.end()), w);
 }
 
 ImageCallback::~ImageCallback() {
   if (camera) {
-    std::lock_guard<std::recursive_mutex> lock(camera->m);
+    std::unique_lock<std::recursive_mutex> lock(camera->m);
     camera->imageCallbacks.erase(this);
+    // a line being handed to it on the delivery thread comes first
+    while (camera->delivering == this && camera->deliverer != std::this_thread::get_id()) camera->changed.wait(lock);
   }
 }
 
@@ -298,6 +325,12 @@ NotificationCallback::~NotificationCallback() {
   }
 }
 
+std::atomic<bool> raiseAcquisitionThreads{false};
+
+void raisePriority(int thread) {
+  for (int nice = -20; nice < getpriority(PRIO_PROCESS, thread) && setpriority(PRIO_PROCESS, thread, nice) != 0; nice++) {}
+}
+
 }  // namespace zt
 
 using namespace zt;
@@ -306,7 +339,7 @@ using namespace zt;
 struct CameraManager {
   std::string path = ".";
   std::vector<std::string> files;
-  std::vector<std::unique_ptr<Camera>> cameras;
+  Devices<Camera> cameras;
 };
 
 EXPORT void CSharp_zalnetia_CameraManager_readSettingsFromPath(CameraManager* m, const char* path) {
@@ -328,35 +361,51 @@ EXPORT CameraManager* CSharp_zalnetia_new_CameraManager__SWIG_0(const char* path
 }
 EXPORT CameraManager* CSharp_zalnetia_new_CameraManager__SWIG_1() { return CSharp_zalnetia_new_CameraManager__SWIG_0("."); }
 EXPORT void CSharp_zalnetia_delete_CameraManager(CameraManager* m) { delete m; }
-EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_0(CameraManager*, int, int) {}
-EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_1(CameraManager*, int) {}
-EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_2(CameraManager*) {}
+// Each thread of the process, and with thread priorities each acquisition thread as it starts.
+EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_0(CameraManager*, int process, int threads) {
+  if (process)
+    if (DIR* d = opendir("/proc/self/task")) {
+      while (dirent* e = readdir(d))
+        if (e->d_name[0] != '.') raisePriority(std::atoi(e->d_name));
+      closedir(d);
+    }
+  if (threads) raiseAcquisitionThreads = true;
+}
+EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_1(CameraManager* m, int process) {
+  CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_0(m, process, 1);
+}
+EXPORT void CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_2(CameraManager* m) {
+  CSharp_zalnetia_CameraManager_setRecommendedProcessPriorities__SWIG_0(m, 1, 1);
+}
 
 EXPORT void CSharp_zalnetia_CameraManager_detectCameras__SWIG_1(CameraManager* m, int requireReadyForInit) {
-  m->cameras.clear();
+  m->cameras.found.clear();
   for (const std::string& file : m->files) {
-    auto c = std::make_unique<Camera>();
-    if (!readSettings(file, c->settings) || zt::setting(c->settings, "connected", "true") != "true") continue;
-    if (requireReadyForInit && zt::setting(c->settings, "ready for init", "true") != "true") continue;
-    c->path = file;
-    c->createdNs = steadyNs();
-    c->framePeriod = (uint32_t)c->setting("frame period", 10000);
-    c->integration = (uint32_t)c->setting("integration time", 5000);
-    c->roiSize = c->pendingSize = c->sensorSpatial();
-    for (uint32_t b = 0; b < c->sensorSpectral(); b++) c->bands.push_back(b);
-    c->pendingBands = c->bands;
-    std::vector<double> lenses = numbers(zt::setting(c->settings, "lenses", ""));
-    c->lens = lenses.empty() ? 0 : uint32_t(lenses[0]);
-    calibrate(*c);
-    m->cameras.push_back(std::move(c));
+    Settings settings;
+    if (!readSettings(file, settings) || zt::setting(settings, "connected", "true") != "true") continue;
+    if (requireReadyForInit && zt::setting(settings, "ready for init", "true") != "true") continue;
+    m->cameras.add(file, [&] {
+      auto c = std::make_unique<Camera>();
+      c->settings = settings;
+      c->path = file;
+      c->createdNs = steadyNs();
+      c->framePeriod = (uint32_t)c->setting("frame period", 10000);
+      c->integration = (uint32_t)c->setting("integration time", 5000);
+      c->exposed();
+      c->roiSize = c->pendingSize = c->sensorSpatial();
+      for (uint32_t b = 0; b < c->sensorSpectral(); b++) c->bands.push_back(b);
+      c->pendingBands = c->bands;
+      std::vector<double> lenses = numbers(zt::setting(c->settings, "lenses", ""));
+      c->lens = lenses.empty() ? 0 : uint32_t(lenses[0]);
+      calibrate(*c);
+      return c;
+    });
   }
 }
 EXPORT void CSharp_zalnetia_CameraManager_detectCameras__SWIG_0(CameraManager* m) { CSharp_zalnetia_CameraManager_detectCameras__SWIG_1(m, 0); }
 EXPORT uint32_t CSharp_zalnetia_CameraManager_getExpectedCount(CameraManager* m) { return m->files.size(); }
-EXPORT uint32_t CSharp_zalnetia_CameraManager_getCount(CameraManager* m) { return m->cameras.size(); }
-EXPORT Camera* CSharp_zalnetia_CameraManager_getCameraByIndex(CameraManager* m, uint32_t i) {
-  return i < m->cameras.size() ? m->cameras[i].get() : nullptr;
-}
+EXPORT uint32_t CSharp_zalnetia_CameraManager_getCount(CameraManager* m) { return m->cameras.found.size(); }
+EXPORT Camera* CSharp_zalnetia_CameraManager_getCameraByIndex(CameraManager* m, uint32_t i) { return m->cameras.at(i); }
 EXPORT char* CSharp_zalnetia_CameraManager_getLibraryVersion() {
   return makeString("ZalneTiaCSharpWrapper stand-in 1.0 (no hardware)");
 }
@@ -408,6 +457,7 @@ EXPORT int CSharp_zalnetia_Camera_init__SWIG_0(Camera* c, uint32_t buffersRaw, u
   c->buffers = buffersRaw ? buffersRaw : 1;
   c->initialized = true;
   c->shutter = SHUTTER_OPEN;
+  c->exposed();
   return OK;
 }
 EXPORT int CSharp_zalnetia_Camera_init__SWIG_1(Camera* c, uint32_t buffersRaw) { return CSharp_zalnetia_Camera_init__SWIG_0(c, buffersRaw, 16); }
@@ -525,6 +575,7 @@ EXPORT int CSharp_zalnetia_Camera_setIntegrationTime(Camera* c, uint32_t t) {
   NEEDS_INIT;
   if (t == 0 || t + c->readout() > c->framePeriod) return INVALID_ARGUMENTS;
   c->integration = t;
+  c->exposed();
   return OK;
 }
 EXPORT uint32_t CSharp_zalnetia_Camera_getFramePeriod(Camera* c) { LOCK; return c->framePeriod; }

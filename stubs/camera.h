@@ -46,6 +46,7 @@ struct ImageLine {
 // each recorder read the same frames through cursors of their own.
 struct Cursor {
   uint64_t next = 0, lost = 0;
+  uint64_t hsnr = 0;  // the high-SNR images read
 };
 
 struct bad_pixel_t {
@@ -55,6 +56,14 @@ struct ConstBufferBadPixel {
   uint64_t size = 0;
   bad_pixel_t* data = nullptr;
 };
+// The bad pixels of an image `w` pixels wide (`bad` not 0) with their nearest good neighbours.
+std::vector<bad_pixel_t> badPixelNeighbours(const std::vector<double>& bad, uint32_t w);
+// Replaces each bad pixel by the mean of its nearest good neighbours along the line, else across the bands.
+void repairBadPixels(std::vector<double>& image, const std::vector<bad_pixel_t>& pixels, uint32_t w);
+
+// Gives a thread (its id, 0 for the calling one) the highest priority that the system allows.
+void raisePriority(int thread);
+extern std::atomic<bool> raiseAcquisitionThreads;  // set by setRecommendedProcessPriorities
 
 struct Camera;
 struct ImageCallback {
@@ -99,6 +108,15 @@ struct Camera {
 
   int shutter = SHUTTER_CLOSED;
   bool manualResponseRequired = false;
+  // The shutter and integration time of the exposures that end after `since` (steady clock ns);
+  // exposed() adds the ones in force now.
+  struct Exposure {
+    uint64_t since;
+    bool open;
+    uint32_t integration;
+  };
+  std::vector<Exposure> exposures;
+  void exposed();
 
   // the background, at sensor size
   std::vector<double> background, backgroundStd;
@@ -125,10 +143,13 @@ struct Camera {
   uint64_t hsnrFrom = 0;
   uint16_t hsnrFrames = 0;
   std::vector<double> hsnr;
+  uint64_t hsnrImages = 0;  // made so far
 
   std::set<ImageCallback*> imageCallbacks;
   std::set<NotificationCallback*> notificationCallbacks;
   std::thread delivery;
+  ImageCallback* delivering = nullptr;  // the one the delivery is handing a line to, on that thread
+  std::thread::id deliverer;
 
   Stage* stage = nullptr;
   std::vector<uint8_t> rawHeader;
@@ -160,6 +181,7 @@ struct Camera {
 
   // frames
   uint64_t available(uint64_t now) const;  // frames complete at `now`
+  Cursor fromNow() const;                   // a new reader's: only what comes next
   std::vector<double> sensorFrame(uint64_t n) const;  // one line (averaged frames) at sensor size
   std::vector<double> averageOf(uint64_t from, uint32_t count) const;
   bool correct(std::vector<double>& s, int options) const;  // false when a correction lacks its data

@@ -45,16 +45,28 @@ static void setAcquisition(Camera* c, int status) {
   c->notify(NOTIFY_ACQUISITION, status);
 }
 
-// Hands each frame to the image callbacks registered with the camera, while it acquires.
+// Hands each frame to the image callbacks registered with the camera, while it acquires. A handler
+// runs without the camera's lock, so that the camera's other calls go on meanwhile.
 static void deliver(Camera* c) {
+  if (raiseAcquisitionThreads) raisePriority(0);
   std::unique_lock<std::recursive_mutex> lock(c->m);
   ImageLine line;
   while (c->acquisition == ACQ_ACTIVE) {
+    bool delivered = false;
     std::vector<ImageCallback*> callbacks(c->imageCallbacks.begin(), c->imageCallbacks.end());
     for (ImageCallback* cb : callbacks)
-      while (c->imageCallbacks.count(cb) && c->next(cb->cursor, cb->options, 0, line))
-        if (cb->handle) cb->handle(cb->options, &line);
-    c->changed.wait_for(lock, std::chrono::microseconds(c->framePeriod));
+      if (c->imageCallbacks.count(cb) && c->next(cb->cursor, cb->options, 0, line)) {
+        int options = cb->options;
+        c->delivering = cb;
+        c->deliverer = std::this_thread::get_id();
+        lock.unlock();
+        if (cb->handle) cb->handle(options, &line);
+        lock.lock();
+        c->delivering = nullptr;
+        c->changed.notify_all();
+        delivered = true;
+      }
+    if (!delivered) c->changed.wait_for(lock, std::chrono::microseconds(c->framePeriod));
   }
 }
 
@@ -87,8 +99,9 @@ EXPORT int CSharp_zalnetia_Camera_startAcquisitionNoWait(Camera* c) {
   if (c->acquisition == ACQ_ACTIVE) return STATE_ACQUISITION_ALREADY_ACTIVE;
   c->startNs = steadyNs();
   c->startHostNs = nowNs();
-  c->cursor = Cursor();
-  for (ImageCallback* cb : c->imageCallbacks) cb->cursor = Cursor();
+  c->cursor.next = c->cursor.lost = 0;
+  for (ImageCallback* cb : c->imageCallbacks) cb->cursor.next = cb->cursor.lost = 0;
+  c->exposed();
   setAcquisition(c, ACQ_ACTIVE);
   startDelivery(c);
   return OK;
@@ -149,8 +162,7 @@ static void connect(Camera* c, ImageCallback* cb, int options) {
   cb->options = options;
   if (!c) return;
   LOCK;
-  cb->cursor = Cursor();
-  cb->cursor.next = c->available(steadyNs());
+  cb->cursor = c->fromNow();
   c->imageCallbacks.insert(cb);
   startDelivery(c);
 }
@@ -356,6 +368,7 @@ EXPORT int CSharp_zalnetia_Camera_waitForHighSNRImageComplete__SWIG_0(Camera* c,
     std::vector<double> f = c->sensorFrame(n);
     for (size_t i = 0; i < sum.size(); i++) sum[i] += f[i] / c->hsnrFrames;
   }
+  if (c->hsnr.empty()) c->hsnrImages++;  // a new image, once a grab
   c->hsnr = sum;
   return OK;
 }

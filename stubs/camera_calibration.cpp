@@ -19,6 +19,7 @@ int Camera::setShutter(bool open) {
   int target = open ? SHUTTER_OPEN : SHUTTER_CLOSED;
   if (shutter == target) return OK;
   shutter = manual(this) && manualResponseRequired ? (open ? SHUTTER_PENDING_OPEN : SHUTTER_PENDING_CLOSE) : target;
+  exposed();
   notify(NOTIFY_SHUTTER, shutter);
   return OK;
 }
@@ -42,15 +43,17 @@ EXPORT int CSharp_zalnetia_Camera_setManualShutterStateOpen(Camera* c, int open)
   NEEDS_INIT;
   if (!manual(c)) return ELECTRONICS_FEATURE_NOT_SUPPORTED;
   c->shutter = open ? SHUTTER_OPEN : SHUTTER_CLOSED;
+  c->exposed();
   c->notify(NOTIFY_SHUTTER, c->shutter);
   return OK;
 }
 
 // ---- backgrounds
+// A shutter that waits for the user's word can't be closed for it: refused, the shutter as it was.
 static int closeForBackground(Camera* c) {
+  if (c->shutter != SHUTTER_CLOSED && manual(c) && c->manualResponseRequired) return STATE_SHUTTER_NOT_SPECIFIED;
   c->shutterBefore = c->shutter;
   c->setShutter(false);
-  if (c->shutter != SHUTTER_CLOSED) return STATE_SHUTTER_NOT_SPECIFIED;
   c->backgroundStatus = BG_CALCULATING;
   c->notify(NOTIFY_BACKGROUND, BG_CALCULATING);
   return OK;
@@ -75,8 +78,9 @@ int zt::calculateBackground(Camera* c, uint32_t timeoutMs, uint32_t n) {
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
   if (n == 0) return INVALID_ARGUMENTS;
   int result = closeForBackground(c);
+  if (result != OK) return result;
   uint64_t from = c->available(steadyNs()) + c->skipFrames;
-  if (result == OK) result = c->waitFrames(lock, from + n, timeoutMs);
+  result = c->waitFrames(lock, from + n, timeoutMs);
   if (result == OK) c->setBackground(frames(c, from, from + n)); else failed(c);
   restoreShutter(c, true);
   return result;
@@ -90,7 +94,10 @@ EXPORT int CSharp_zalnetia_Camera_calculateBackgroundAsync__SWIG_0(Camera* c, ui
   NEEDS_INIT;
   if (c->backgroundWorker.joinable()) return ALREADY_ACTIVE;
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
-  c->backgroundWorker = std::thread([c, timeoutMs, n] { c->backgroundResult = calculateBackground(c, timeoutMs, n); });
+  c->backgroundWorker = std::thread([c, timeoutMs, n] {
+    if (raiseAcquisitionThreads) raisePriority(0);
+    c->backgroundResult = calculateBackground(c, timeoutMs, n);
+  });
   return OK;
 }
 EXPORT int CSharp_zalnetia_Camera_calculateBackgroundAsync__SWIG_1(Camera* c, uint32_t timeoutMs) {
@@ -116,11 +123,7 @@ static int startCalculating(Camera* c, uint32_t continuousFrames) {
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
   if (c->calculating) return ALREADY_ACTIVE;
   int result = closeForBackground(c);
-  if (result != OK) {
-    failed(c);
-    restoreShutter(c, true);
-    return result;
-  }
+  if (result != OK) return result;
   c->calculating = true;
   c->calculatingFrom = c->available(steadyNs());
   c->continuousFrames = continuousFrames;
@@ -168,11 +171,7 @@ EXPORT int CSharp_zalnetia_Camera_startMovingAverageBackgroundCalculation(Camera
   if (c->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;
   if (c->moving) return ALREADY_ACTIVE;
   int result = closeForBackground(c);
-  if (result != OK) {
-    failed(c);
-    restoreShutter(c, true);
-    return result;
-  }
+  if (result != OK) return result;
   c->moving = true;
   c->movingBins.clear();
   c->movingLastDN = c->movingDeltaDN = 0;
@@ -362,17 +361,7 @@ EXPORT int CSharp_zalnetia_Camera_applyMatrixCorrections__SWIG_0(Camera* c, uint
   }
   if (removeBadPixels || kind == RAW_BP) {
     std::vector<double> bad = c->project(std::vector<double>(c->badPixelsMatrix.begin(), c->badPixelsMatrix.end()));
-    std::vector<double> raw = v;
-    for (int i = 0; i < size; i++) {
-      if (bad[i] == 0) continue;
-      int x = i % w, row = i - x, left = x - 1, right = x + 1;
-      while (left >= 0 && bad[row + left] != 0) left--;
-      while (right < int(w) && bad[row + right] != 0) right++;
-      std::vector<double> near;
-      if (left >= 0) near.push_back(raw[row + left]);
-      if (right < int(w)) near.push_back(raw[row + right]);
-      if (!near.empty()) v[i] = (near.front() + near.back()) / 2;
-    }
+    repairBadPixels(v, badPixelNeighbours(bad, w), w);
   }
   for (int i = 0; i < size; i++) image[i] = (uint16_t)std::min<double>(c->maxPixel(), std::round(v[i]));
   return OK;

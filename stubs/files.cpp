@@ -284,6 +284,8 @@ struct Recorder {
   std::atomic<uint64_t> framesWritten{0}, firstHost{0}, currentHost{0};
   std::thread worker;
 
+  // from the start until the worker has ended: pending start, started, pending stop
+  bool running() const { return worker.joinable() && status >= REC_PENDING_START && status <= REC_PENDING_STOP; }
   void run();
   ~Recorder() {
     stopRequested = true;
@@ -301,6 +303,7 @@ static std::string stamp(const char* format) {
 }
 
 void Recorder::run() {
+  if (raiseAcquisitionThreads) raisePriority(0);
   FileWriter writer;
   writer.overwrite = overwrite;
   if (!testScan) {
@@ -316,7 +319,7 @@ void Recorder::run() {
   Cursor cursor;
   {
     std::lock_guard<std::recursive_mutex> lock(camera->m);
-    cursor.next = camera->available(steadyNs());
+    cursor = camera->fromNow();
   }
   status = REC_STARTED;
   ImageLine line;
@@ -365,8 +368,7 @@ EXPORT void CSharp_zalnetia_delete_Recorder(Recorder* r) { delete r; }
 #define ZT_RECORDER_SET(F, T, STATEMENT)                                                     \
   EXPORT int CSharp_zalnetia_Recorder_##F(Recorder* r, T v) {                               \
     std::lock_guard<std::mutex> lock(r->m);                                                  \
-    if (r->worker.joinable() && r->status > REC_PENDING_START && r->status < REC_STOPPED)     \
-      return ALREADY_ACTIVE;                                                                 \
+    if (r->running()) return ALREADY_ACTIVE;                                                 \
     STATEMENT;                                                                               \
     return OK;                                                                               \
   }
@@ -395,10 +397,8 @@ EXPORT int CSharp_zalnetia_Recorder_setCalculateBackgroundAtEnd__SWIG_2(Recorder
 EXPORT int CSharp_zalnetia_Recorder_start(Recorder* r) {
   std::lock_guard<std::mutex> lock(r->m);
   if (!r->camera) return INVALID_HANDLE;
-  if (r->worker.joinable()) {
-    if (r->status > REC_PENDING_START && r->status < REC_STOPPED) return ALREADY_ACTIVE;
-    r->worker.join();
-  }
+  if (r->running()) return ALREADY_ACTIVE;
+  if (r->worker.joinable()) r->worker.join();
   {
     std::lock_guard<std::recursive_mutex> camera(r->camera->m);
     if (r->camera->acquisition != ACQ_ACTIVE) return NOT_ACTIVE;

@@ -43,7 +43,7 @@ struct FTIRCamera {
 
 struct FTIRCameraManager {
   Settings config;
-  std::vector<std::unique_ptr<FTIRCamera>> cameras;
+  Devices<FTIRCamera> cameras;
 };
 
 EXPORT int CSharp_zalnetia_FTIRCameraManager_readCameraConfigFile(FTIRCameraManager* m, const char* path) {
@@ -61,20 +61,20 @@ EXPORT FTIRCameraManager* CSharp_zalnetia_new_FTIRCameraManager__SWIG_1() { retu
 EXPORT void CSharp_zalnetia_delete_FTIRCameraManager(FTIRCameraManager* m) { delete m; }
 // Each connected "camera N key = value" entry of the config file, N from 1.
 EXPORT int CSharp_zalnetia_FTIRCameraManager_detectCameras(FTIRCameraManager* m) {
-  m->cameras.clear();
+  m->cameras.found.clear();
   for (const Settings& c : numbered(m->config, "camera")) {
     if (setting(c, "connected", "true") != "true") continue;
-    auto cam = std::make_unique<FTIRCamera>();
-    cam->config = c;
-    cam->resolution = setting(c, "min spectral resolution", 4.0);
-    m->cameras.push_back(std::move(cam));
+    m->cameras.add(setting(c, "id", ""), [&] {
+      auto cam = std::make_unique<FTIRCamera>();
+      cam->config = c;
+      cam->resolution = setting(c, "min spectral resolution", 4.0);
+      return cam;
+    });
   }
-  return !m->cameras.empty();
+  return !m->cameras.found.empty();
 }
-EXPORT uint32_t CSharp_zalnetia_FTIRCameraManager_getCameraCount(FTIRCameraManager* m) { return m->cameras.size(); }
-EXPORT FTIRCamera* CSharp_zalnetia_FTIRCameraManager_getCameraByIndex(FTIRCameraManager* m, uint32_t i) {
-  return i < m->cameras.size() ? m->cameras[i].get() : nullptr;
-}
+EXPORT uint32_t CSharp_zalnetia_FTIRCameraManager_getCameraCount(FTIRCameraManager* m) { return m->cameras.found.size(); }
+EXPORT FTIRCamera* CSharp_zalnetia_FTIRCameraManager_getCameraByIndex(FTIRCameraManager* m, uint32_t i) { return m->cameras.at(i); }
 
 EXPORT void CSharp_zalnetia_delete_FTIRCamera(FTIRCamera*) {}  // cameras belong to their manager
 static bool compare(FTIRCamera* c, FTIRCamera* other, bool less) {

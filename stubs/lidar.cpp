@@ -41,6 +41,7 @@ struct Lidar {
 struct LidarManager {
   Settings config;
   std::vector<std::unique_ptr<Lidar>> lidars;
+  std::vector<Settings> fromConfig;  // the config entries added
 };
 
 static void add(LidarManager* m, int type, const Settings& c) {
@@ -61,14 +62,18 @@ EXPORT int CSharp_zalnetia_LidarManager_readLidarConfigFile(LidarManager* m, con
   m->config = s;
   return 1;
 }
-// Each "lidar N key = value" entry of the config file, N from 1, with a valid type.
+// Each "lidar N key = value" entry of the config file, N from 1, with a valid type, added once.
 EXPORT int CSharp_zalnetia_LidarManager_detectLidarsFromConfig(LidarManager* m) {
-  size_t before = m->lidars.size();
+  bool any = false;
   for (const Settings& c : numbered(m->config, "lidar")) {
     int type = (int)setting(c, "type", 0.0);
-    if (validType(type)) add(m, type, c);
+    if (!validType(type)) continue;
+    any = true;
+    if (std::find(m->fromConfig.begin(), m->fromConfig.end(), c) != m->fromConfig.end()) continue;
+    add(m, type, c);
+    m->fromConfig.push_back(c);
   }
-  return m->lidars.size() > before;
+  return any;
 }
 EXPORT int CSharp_zalnetia_LidarManager_addLidarFromType(LidarManager* m, int type) {
   if (!validType(type)) return 0;

@@ -67,7 +67,10 @@ EXPORT void CSharp_zalnetia_Logger_addTimestampedMessage(Logger* logger, int lev
         fprintf(logger->file, "%s.%06lld [%d] %s\n", stamp, (long long)(us % 1000000), level, text.c_str());
         fflush(logger->file);
       }
-      if (logger->console) printf("%s.%06lld [%d] %s\n", stamp, (long long)(us % 1000000), level, text.c_str());
+      if (logger->console) {
+        printf("%s.%06lld [%d] %s\n", stamp, (long long)(us % 1000000), level, text.c_str());
+        fflush(stdout);
+      }
     }
   }
   std::lock_guard<std::recursive_mutex> g(callbacksLock);

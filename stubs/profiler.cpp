@@ -79,7 +79,7 @@ struct Profiler3D {
 };
 struct ProfilerManager {
   Settings config;
-  std::vector<std::unique_ptr<Profiler3D>> profilers;
+  Devices<Profiler3D> profilers;
 };
 
 EXPORT int CSharp_zalnetia_ProfilerManager_readProfilerConfigFile(ProfilerManager* m, const char* path) {
@@ -96,18 +96,17 @@ EXPORT ProfilerManager* CSharp_zalnetia_new_ProfilerManager__SWIG_0(const char* 
 EXPORT ProfilerManager* CSharp_zalnetia_new_ProfilerManager__SWIG_1() { return new ProfilerManager(); }
 EXPORT void CSharp_zalnetia_delete_ProfilerManager(ProfilerManager* m) { delete m; }
 EXPORT int CSharp_zalnetia_ProfilerManager_detectProfilers(ProfilerManager* m) {
-  m->profilers.clear();
-  for (const Settings& c : numbered(m->config, "profiler")) {
-    auto p = std::make_unique<Profiler3D>();
-    p->config = c;
-    m->profilers.push_back(std::move(p));
-  }
-  return !m->profilers.empty();
+  m->profilers.found.clear();
+  for (const Settings& c : numbered(m->config, "profiler"))
+    m->profilers.add(setting(c, "id", ""), [&] {
+      auto p = std::make_unique<Profiler3D>();
+      p->config = c;
+      return p;
+    });
+  return !m->profilers.found.empty();
 }
-EXPORT uint32_t CSharp_zalnetia_ProfilerManager_getProfilerCount(ProfilerManager* m) { return m->profilers.size(); }
-EXPORT Profiler3D* CSharp_zalnetia_ProfilerManager_getProfilerByIndex(ProfilerManager* m, uint32_t i) {
-  return i < m->profilers.size() ? m->profilers[i].get() : nullptr;
-}
+EXPORT uint32_t CSharp_zalnetia_ProfilerManager_getProfilerCount(ProfilerManager* m) { return m->profilers.found.size(); }
+EXPORT Profiler3D* CSharp_zalnetia_ProfilerManager_getProfilerByIndex(ProfilerManager* m, uint32_t i) { return m->profilers.at(i); }
 
 EXPORT void CSharp_zalnetia_delete_Profiler3D(Profiler3D*) {}  // profilers belong to their manager
 EXPORT int CSharp_zalnetia_Profiler3D_init(Profiler3D* p) {

@@ -17,12 +17,12 @@ uint64_t steadyNs() {
 namespace {
 // The trapezoid profile of a move over distance d: time to accelerate, to cruise, to decelerate.
 struct Profile {
-  double ta, tc, td, peak;
-  Profile(const Stage& s, double d) {
-    double da = s.speed * s.speed / (2 * s.acceleration), dd = s.speed * s.speed / (2 * s.deceleration);
+  double d, ta, tc, td, peak;
+  Profile(const Stage& s, const Stage::Move& m) : d(std::fabs(m.to - m.from)) {
+    double da = m.speed * m.speed / (2 * s.acceleration), dd = m.speed * m.speed / (2 * s.deceleration);
     if (da + dd <= d) {
-      peak = s.speed;
-      tc = (d - da - dd) / s.speed;
+      peak = m.speed;
+      tc = (d - da - dd) / m.speed;
     } else {  // never reaches the set speed
       peak = std::sqrt(2 * d * s.acceleration * s.deceleration / (s.acceleration + s.deceleration));
       tc = 0;
@@ -30,7 +30,7 @@ struct Profile {
     ta = peak / s.acceleration;
     td = peak / s.deceleration;
   }
-  double travelled(const Stage& s, double t, double d) const {
+  double travelled(const Stage& s, double t) const {
     if (t <= 0) return 0;
     if (t < ta) return s.acceleration * t * t / 2;
     if (t < ta + tc) return peak * ta / 2 + peak * (t - ta);
@@ -39,38 +39,47 @@ struct Profile {
   }
 };
 
-double seconds(const Stage& s, uint64_t now) { return (now - s.start) / 1e9; }
+double seconds(const Stage::Move& m, uint64_t now) { return now > m.start ? (now - m.start) / 1e9 : 0; }
 }  // namespace
 
+const Stage::Move& Stage::at(uint64_t t) const {
+  for (size_t i = moves.size(); i-- > 1;)
+    if (moves[i].start <= t) return moves[i];
+  return moves.front();
+}
+
 double Stage::physical(uint64_t now) const {
-  double d = std::fabs(to - from);
-  double done = Profile(*this, d).travelled(*this, seconds(*this, now), d);
-  return from + (to >= from ? done : -done);
+  std::lock_guard<std::recursive_mutex> g(lock);
+  const Move& m = at(now);
+  double done = Profile(*this, m).travelled(*this, seconds(m, now));
+  return m.from + (m.to >= m.from ? done : -done);
 }
 
 bool Stage::moving(uint64_t now) const {
-  Profile p(*this, std::fabs(to - from));
-  return from != to && seconds(*this, now) < p.ta + p.tc + p.td;
+  std::lock_guard<std::recursive_mutex> g(lock);
+  const Move& m = at(now);
+  Profile p(*this, m);
+  return m.from != m.to && seconds(m, now) < p.ta + p.tc + p.td;
 }
 
 bool Stage::targetSpeedReached(uint64_t now) const {
-  Profile p(*this, std::fabs(to - from));
-  double t = seconds(*this, now);
-  return from != to && p.tc > 0 && t >= p.ta && t <= p.ta + p.tc;
+  std::lock_guard<std::recursive_mutex> g(lock);
+  const Move& m = at(now);
+  Profile p(*this, m);
+  double t = seconds(m, now);
+  return m.from != m.to && p.tc > 0 && t >= p.ta && t <= p.ta + p.tc;
 }
 
+// A move from where the stage is; NAN as the target stays there.
 void Stage::moveTo(double physicalTarget) {
+  std::lock_guard<std::recursive_mutex> g(lock);
   uint64_t now = steadyNs();
-  from = physical(now);
-  to = physicalTarget;
-  start = now;
+  double here = physical(now);
+  moves.push_back({here, std::isnan(physicalTarget) ? here : physicalTarget, speed, now});
+  if (moves.size() > 64) moves.erase(moves.begin());  // far older than any line a camera keeps
 }
 
-void Stage::stop() {
-  uint64_t now = steadyNs();
-  from = to = physical(now);
-  start = now;
-}
+void Stage::stop() { moveTo(NAN); }
 
 }  // namespace zt
 
@@ -78,7 +87,7 @@ using namespace zt;
 
 struct StageManager {
   std::string path;
-  std::vector<std::unique_ptr<Stage>> stages;
+  Devices<Stage> stages;
 };
 
 EXPORT StageManager* CSharp_zalnetia_new_StageManager__SWIG_0(const char* path) {
@@ -92,28 +101,29 @@ EXPORT void CSharp_zalnetia_StageManager_readStagesConfigFile(StageManager* m, c
 
 // Detects each stage the config file lists as "stage N key = value", N from 1, that is connected.
 EXPORT void CSharp_zalnetia_StageManager_detectStages(StageManager* m) {
-  m->stages.clear();
+  m->stages.found.clear();
   Settings all;
   if (!readSettings(m->path, all)) return;
   for (const Settings& c : numbered(all, "stage")) {
     if (setting(c, "connected", "true") != "true") continue;
-    auto s = std::make_unique<Stage>();
-    s->config = c;
-    s->min = setting(c, "min", 0.0);
-    s->max = setting(c, "max", 100.0);
-    s->maxSpeed = setting(c, "max speed", 10.0);
-    s->speed = setting(c, "recommended speed", s->maxSpeed);
-    s->acceleration = setting(c, "acceleration", 100.0);
-    s->deceleration = setting(c, "deceleration", s->acceleration);
-    s->countsPerUnit = setting(c, "counts per unit", 1000.0);
-    s->from = s->to = std::min(std::max(0.0, s->min), s->max);
-    m->stages.push_back(std::move(s));
+    m->stages.add(setting(c, "id", ""), [&] {
+      auto s = std::make_unique<Stage>();
+      s->config = c;
+      s->min = setting(c, "min", 0.0);
+      s->max = setting(c, "max", 100.0);
+      s->maxSpeed = setting(c, "max speed", 10.0);
+      s->speed = setting(c, "recommended speed", s->maxSpeed);
+      s->acceleration = setting(c, "acceleration", 100.0);
+      s->deceleration = setting(c, "deceleration", s->acceleration);
+      s->countsPerUnit = setting(c, "counts per unit", 1000.0);
+      double home = std::min(std::max(0.0, s->min), s->max);
+      s->moves = {{home, home, s->speed, 0}};
+      return s;
+    });
   }
 }
-EXPORT uint32_t CSharp_zalnetia_StageManager_getStageCount(StageManager* m) { return m->stages.size(); }
-EXPORT Stage* CSharp_zalnetia_StageManager_getStageByIndex(StageManager* m, uint32_t i) {
-  return i < m->stages.size() ? m->stages[i].get() : nullptr;
-}
+EXPORT uint32_t CSharp_zalnetia_StageManager_getStageCount(StageManager* m) { return m->stages.found.size(); }
+EXPORT Stage* CSharp_zalnetia_StageManager_getStageByIndex(StageManager* m, uint32_t i) { return m->stages.at(i); }
 
 EXPORT void CSharp_zalnetia_delete_Stage(Stage*) {}  // stages belong to their manager
 

@@ -2,9 +2,11 @@
 // This header holds what its parts share: the C# enum and ReturnCode values, the callbacks into
 // .NET, the settings file reader, the buffers and the raw binary header.
 #pragma once
+#include <algorithm>
 #include <cstdint>
 #include <cstring>
 #include <map>
+#include <memory>
 #include <string>
 #include <utility>
 #include <vector>
@@ -79,6 +81,27 @@ std::vector<double> numbers(const std::string& text);  // "1, 2, 3" -> {1, 2, 3}
 std::vector<Settings> numbered(const Settings& all, const std::string& word);
 
 uint64_t nowNs();  // wall clock, ns since the epoch
+
+// The devices a manager detects. Found again, a device is the same object, so the wrappers handed
+// out for it stay valid; the manager keeps each device it found for as long as it lives.
+template <class D>
+struct Devices {
+  std::vector<std::pair<std::string, std::unique_ptr<D>>> all;  // by key: settings file or id
+  std::vector<D*> found;                                         // by the last detection
+
+  // The device with this key that this detection hasn't found yet, or the new one that make() gives.
+  template <class Make>
+  void add(const std::string& key, Make make) {
+    for (auto& d : all)
+      if (d.first == key && std::find(found.begin(), found.end(), d.second.get()) == found.end()) {
+        found.push_back(d.second.get());
+        return;
+      }
+    all.emplace_back(key, make());
+    found.push_back(all.back().second.get());
+  }
+  D* at(uint32_t i) const { return i < found.size() ? found[i] : nullptr; }
+};
 
 template <class T>
 struct ConstBuffer {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Threading;
 using Xunit;
 using zalnetia;
@@ -70,9 +71,17 @@ public class AcquisitionTests {
 
   class Lines : ImageCallback {
     public readonly List<ulong> frames = new List<ulong>();
-    public Lines(Camera camera) : base(camera, ImageOptions.ZALNETIA_RAW) { }
+    readonly int delayMs;
+    public Lines(Camera camera, ImageOptions options = ImageOptions.ZALNETIA_RAW, int delayMs = 0) : base(camera, options) {
+      this.delayMs = delayMs;
+    }
     public override void handle(ImageOptions a_options, ImageLineUnsignedShort a_image) {
-      lock (frames) frames.Add(a_image.stat.frame_number);
+      Thread.Sleep(delayMs);
+      lock (frames) {
+        frames.Add(a_image.stat.frame_number);
+        // A delivery that never ends stops here rather than hang the run.
+        if (frames.Count == 100) setCamera(null, a_options);
+      }
     }
   }
 
@@ -101,6 +110,18 @@ public class AcquisitionTests {
     Assert.Equal(new[] { (0, (int)AcquisitionStatus.ZALNETIA_ACQUISITION_ACTIVE), (0, (int)AcquisitionStatus.ZALNETIA_ACQUISITION_STOPPED) }, changes.seen);
     GC.KeepAlive(lines);
     GC.KeepAlive(changes);
+  }
+
+  [Fact]
+  public void SlowCallbackLeavesTheCameraFree() {
+    Camera camera = BackgroundTests.Acquiring();
+    var slow = new Lines(camera, delayMs: 50);
+    Thread.Sleep(120);
+    var watch = Stopwatch.StartNew();
+    Assert.Equal(AcquisitionStatus.ZALNETIA_ACQUISITION_ACTIVE, camera.getAcquisitionStatus());
+    Assert.True(watch.ElapsedMilliseconds < 25);
+    Assert.Equal(ReturnCode.ZALNETIA_OK, camera.stopAcquisition());
+    GC.KeepAlive(slow);
   }
 
   [Fact]
@@ -163,12 +184,18 @@ public class AcquisitionTests {
     camera.setFramePeriod(2000);
     Assert.Equal(ReturnCode.ZALNETIA_NOT_ACTIVE, camera.startHighSNRMode());
     camera.startAcquisition();
+    var images = new Lines(camera, ImageOptions.ZALNETIA_HSNR_RAW);
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.startHighSNRMode());
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.grabHighSNRImage(4));
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.waitForHighSNRImageComplete(1000));
     ImageLineUnsignedShort line = camera.getNextImage(ImageOptions.ZALNETIA_HSNR_RAW, 100);
     // Single frames read 600 to 602 at pixel 0; four of them average to 601 whatever the start.
     Assert.Equal(601, Pixels(line)[0]);
+    // Each image reaches each reader once.
+    Assert.Equal(0u, camera.getNextImage(ImageOptions.ZALNETIA_HSNR_RAW, 10).spatial_size);
+    Thread.Sleep(20);
+    lock (images.frames) Assert.Single(images.frames);
+    GC.KeepAlive(images);
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.stopHighSNRMode());
     Assert.Equal(ReturnCode.ZALNETIA_NOT_ACTIVE, camera.grabHighSNRImage(4));
     camera.stopAcquisition();

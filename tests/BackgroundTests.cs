@@ -25,12 +25,20 @@ public class BackgroundTests {
     bool open = false;
     camera.isShutterOpen(ref open);
     Assert.True(open);
+    Thread.Sleep(10);
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.closeShutter());
     Assert.Equal(ShutterStatus.ZALNETIA_SHUTTER_CLOSED, camera.getShutterStatus());
     var pixels = new ushort[64 * 32];
+    // A line taken before the shutter closed keeps its light, however late it is read.
+    camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000).buffer.copyToDestination(pixels);
+    Assert.InRange(pixels[0], (ushort)600, (ushort)602);
+    camera.stopAcquisition();
+    camera.startAcquisition();
     camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000).buffer.copyToDestination(pixels);
     Assert.All(pixels, p => Assert.InRange(p, (ushort)100, (ushort)102));
     camera.openShutter();
+    camera.stopAcquisition();
+    camera.startAcquisition();
     camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000).buffer.copyToDestination(pixels);
     Assert.InRange(pixels[0], (ushort)600, (ushort)602);
     Assert.False(camera.getUseManualShutter());
@@ -38,19 +46,18 @@ public class BackgroundTests {
     camera.stopAcquisition();
 
     // A manual shutter that requires a response waits for the user's word.
-    string folder = Directory.CreateTempSubdirectory().FullName;
-    File.WriteAllText(Path.Combine(folder, "manual.camera"), File.ReadAllText(Paths.Stub("cameras/vnir.camera")) + "manual shutter = true\n");
-    var manager = new CameraManager(folder);
-    manager.detectCameras();
-    Camera manual = manager.getCameraByIndex(0);
-    manual.init();
+    Camera manual = CameraTests.CameraWith("manual shutter = true");
     Assert.True(manual.getUseManualShutter());
     Assert.Equal(ReturnCode.ZALNETIA_OK, manual.setManualShutterResponseRequired(true));
+    // A background can't close it unasked: refused, the shutter stays as it was.
+    manual.startAcquisition();
+    Assert.Equal(ReturnCode.ZALNETIA_STATE_SHUTTER_NOT_SPECIFIED, manual.calculateBackground(1000, 3));
+    Assert.Equal(ShutterStatus.ZALNETIA_SHUTTER_OPEN, manual.getShutterStatus());
+    manual.stopAcquisition();
     manual.closeShutter();
     Assert.Equal(ShutterStatus.ZALNETIA_SHUTTER_PENDING_CLOSE, manual.getShutterStatus());
     Assert.Equal(ReturnCode.ZALNETIA_OK, manual.setManualShutterStateOpen(false));
     Assert.Equal(ShutterStatus.ZALNETIA_SHUTTER_CLOSED, manual.getShutterStatus());
-    GC.KeepAlive(manager);
   }
 
   [Fact]
@@ -72,6 +79,9 @@ public class BackgroundTests {
     Assert.All(Values(camera.getBackgroundStdDeviationMatrix()), v => Assert.InRange(v, 0.4, 1.0));
     Assert.InRange(camera.getBackgroundAverageDN(), 100.9, 101.1);
     Assert.Equal(64, Values(camera.getBackgroundAverageDNSpatial()).Length);
+    // The lines taken with the shutter closed stay dark; a new acquisition's come after them.
+    camera.stopAcquisition();
+    camera.startAcquisition();
     var pixels = new ushort[64 * 32];
     camera.getNextImage(ImageOptions.ZALNETIA_BGSUB, 1000).buffer.copyToDestination(pixels);
     Assert.InRange(pixels[0], (ushort)498, (ushort)501);

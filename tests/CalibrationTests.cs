@@ -60,6 +60,8 @@ public class CalibrationTests {
   public void CorrectedImagesUseTheBackgroundTheResponsivityAndTheBadPixels() {
     Camera camera = BackgroundTests.Acquiring();
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.calculateBackground(1000, 4));
+    camera.stopAcquisition();
+    camera.startAcquisition();
     // RE undoes the signal's band and spatial factors: 0.5 DN/us for 1000 us everywhere.
     Assert.All(AcquisitionTests.Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RE, 1000)), p => Assert.InRange(p, (ushort)497, (ushort)503));
     ushort[] repaired = AcquisitionTests.Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RAW_BP, 1000));
@@ -72,6 +74,21 @@ public class CalibrationTests {
     Assert.Equal(ReturnCode.ZALNETIA_INVALID_ARGUMENTS, camera.applyMatrixCorrections(line.buffer.getDataPointer(), size - 1));
     Assert.Equal(ReturnCode.ZALNETIA_INVALID_ARGUMENTS, camera.applyMatrixCorrections(null, size));
     camera.stopAcquisition();
+  }
+
+  [Fact]
+  public void BadBandTakesTheBandsBesideItInLinesAndCorrections() {
+    Camera camera = CameraTests.CameraWith("bad pixels = " + string.Join(", ", Enumerable.Range(20 * 64, 64)));
+    camera.setIntegrationTime(1000);
+    camera.setFramePeriod(2000);
+    camera.startAcquisition();
+    ushort[] repaired = AcquisitionTests.Pixels(camera.getNextImage(ImageOptions.ZALNETIA_RAW_BP, 1000));
+    ImageLineUnsignedShort line = camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000);
+    Assert.Equal(ReturnCode.ZALNETIA_OK, camera.applyMatrixCorrections(line.buffer.getDataPointer(), (int)line.buffer.size, ImageOptions.ZALNETIA_RAW, true));
+    camera.stopAcquisition();
+    // Band 20 (signal factor 1.0) becomes the mean of bands 19 (1.9) and 21 (1.1).
+    foreach (ushort[] image in new[] { repaired, AcquisitionTests.Pixels(line) })
+      Assert.InRange(image[20 * 64 + 10] - (image[19 * 64 + 10] + image[21 * 64 + 10]) / 2.0, -1, 1);
   }
 
   [Fact]

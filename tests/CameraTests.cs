@@ -5,8 +5,16 @@ using Xunit;
 using zalnetia;
 
 public class CameraTests {
-  internal static Camera FirstCamera(bool init = true) {
-    var manager = new CameraManager(Paths.Stub("cameras"));
+  internal static Camera FirstCamera(bool init = true) => First(new CameraManager(Paths.Stub("cameras")), init);
+
+  // The example camera, with settings added to its file.
+  internal static Camera CameraWith(string settings) {
+    string folder = Directory.CreateTempSubdirectory().FullName;
+    File.WriteAllText(Path.Combine(folder, "changed.camera"), File.ReadAllText(Paths.Stub("cameras/vnir.camera")) + settings + "\n");
+    return First(new CameraManager(folder), true);
+  }
+
+  static Camera First(CameraManager manager, bool init) {
     manager.detectCameras();
     Camera camera = manager.getCameraByIndex(0);
     Keep.Add(manager);
@@ -14,8 +22,8 @@ public class CameraTests {
     return camera;
   }
 
-  // The cameras belong to their managers, so the managers must outlive the tests.
-  static readonly System.Collections.Concurrent.ConcurrentBag<CameraManager> Keep = new System.Collections.Concurrent.ConcurrentBag<CameraManager>();
+  // The devices belong to their managers, so the managers must outlive the tests.
+  internal static readonly System.Collections.Concurrent.ConcurrentBag<object> Keep = new System.Collections.Concurrent.ConcurrentBag<object>();
 
   [Fact]
   public void ManagerFindsTheCamerasItsSettingsFolderDescribes() {
@@ -45,6 +53,19 @@ public class CameraTests {
     empty.detectCameras();
     Assert.Equal(0u, empty.getExpectedCount());
     Assert.Equal(0u, empty.getCount());
+  }
+
+  [Fact]
+  public void DetectingAgainKeepsTheCamerasHandedOut() {
+    var manager = new CameraManager(Paths.Stub("cameras"));
+    manager.detectCameras();
+    Camera camera = manager.getCameraByIndex(0);
+    camera.init();
+    camera.setFramePeriod(20000);
+    manager.detectCameras();
+    Assert.Equal(1u, manager.getCount());
+    Assert.Equal(20000u, manager.getCameraByIndex(0).getFramePeriod());
+    Assert.Equal(InitStatus.ZALNETIA_INIT_OK, camera.getInitStatus());
   }
 
   [Fact]

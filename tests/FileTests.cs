@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 using zalnetia;
 
@@ -143,7 +144,10 @@ public class FileTests {
     recorder.setAutoStopAfterFrames(5);
     recorder.setCalculateBackgroundAtEnd(true, 3);
     recorder.setWriteSaturationMatrix(true);
-    Assert.Equal(ReturnCode.ZALNETIA_OK, recorder.start());
+    // While the recording starts and runs, a second start is refused.
+    Task<(ReturnCode, ReturnCode)> starts = Task.Run(() => (recorder.start(), recorder.start()));
+    Assert.True(starts.Wait(2000));
+    Assert.Equal((ReturnCode.ZALNETIA_OK, ReturnCode.ZALNETIA_ALREADY_ACTIVE), starts.Result);
     WaitFor(recorder, RecordingStatus.ZALNETIA_RECORDING_STOPPED);
     Assert.Equal(ReturnCode.ZALNETIA_OK, recorder.stop());
     Assert.Equal(5ul, recorder.getFramesWritten());

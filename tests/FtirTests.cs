@@ -6,6 +6,7 @@ using zalnetia;
 public class FtirTests {
   static FTIRCamera First(FTIRCameraManager manager) {
     Assert.True(manager.detectCameras());
+    CameraTests.Keep.Add(manager);
     return manager.getCameraByIndex(0);
   }
 

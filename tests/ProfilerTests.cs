@@ -7,6 +7,7 @@ using zalnetia;
 public class ProfilerTests {
   static Profiler3D FirstProfiler(ProfilerManager manager) {
     Assert.True(manager.detectProfilers());
+    CameraTests.Keep.Add(manager);
     return manager.getProfilerByIndex(0);
   }
 

@@ -7,6 +7,7 @@ public class StageTests {
   static Stage FirstStage() {
     var manager = new StageManager(Paths.Stub("stages.cfg"));
     manager.detectStages();
+    CameraTests.Keep.Add(manager);
     return manager.getStageByIndex(0);
   }
 
@@ -126,6 +127,19 @@ public class StageTests {
     double position = 0;
     stage.getPosition(ref position);
     Assert.InRange(position, 1, 19);
+
+    // A line keeps the stage's state at its time, however late it is read.
+    camera.stopAcquisition();
+    camera.setFramePeriod(50000);
+    camera.startAcquisition();
+    stage.moveRelative(20);
+    Thread.Sleep(700);
+    bool cruising = false;
+    for (int i = 0; i < 10; i++) {
+      line = camera.getNextImage(ImageOptions.ZALNETIA_RAW, 1000);
+      cruising |= line.stage.moving && line.stage.target_speed_reached;
+    }
+    Assert.True(cruising);
     camera.stopAcquisition();
   }
 }
