@@ -130,7 +130,7 @@ public class FileTests {
   }
 
   [Fact]
-  public void RecorderWritesTheCamerasLinesToAFile() {
+  public async Task RecorderWritesTheCamerasLinesToAFile() {
     Camera camera = BackgroundTests.Acquiring();
     camera.calculateBackground(1000, 2);
     string file = TempFile();
@@ -145,9 +145,8 @@ public class FileTests {
     recorder.setCalculateBackgroundAtEnd(true, 3);
     recorder.setWriteSaturationMatrix(true);
     // While the recording starts and runs, a second start is refused.
-    Task<(ReturnCode, ReturnCode)> starts = Task.Run(() => (recorder.start(), recorder.start()));
-    Assert.True(starts.Wait(2000));
-    Assert.Equal((ReturnCode.ZALNETIA_OK, ReturnCode.ZALNETIA_ALREADY_ACTIVE), starts.Result);
+    var starts = await Task.Run(() => (recorder.start(), recorder.start())).WaitAsync(TimeSpan.FromSeconds(2));
+    Assert.Equal((ReturnCode.ZALNETIA_OK, ReturnCode.ZALNETIA_ALREADY_ACTIVE), starts);
     WaitFor(recorder, RecordingStatus.ZALNETIA_RECORDING_STOPPED);
     Assert.Equal(ReturnCode.ZALNETIA_OK, recorder.stop());
     Assert.Equal(5ul, recorder.getFramesWritten());
