@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 using zalnetia;
 
@@ -69,16 +69,26 @@ public class AcquisitionTests {
     Assert.Equal(3u, line.stat.behind_frames);
   }
 
+  // Waits up to five seconds for a condition that a delivery thread brings about.
+  static bool Until(Func<bool> done) {
+    for (var watch = System.Diagnostics.Stopwatch.StartNew(); watch.ElapsedMilliseconds < 5000; Thread.Sleep(1))
+      if (done()) return true;
+    return done();
+  }
+
   class Lines : ImageCallback {
     public readonly List<ulong> frames = new List<ulong>();
-    readonly int delayMs;
-    public Lines(Camera camera, ImageOptions options = ImageOptions.ZALNETIA_RAW, int delayMs = 0) : base(camera, options) {
-      this.delayMs = delayMs;
+    public readonly ManualResetEventSlim entered = new ManualResetEventSlim(), release;
+    public Lines(Camera camera, ImageOptions options = ImageOptions.ZALNETIA_RAW, bool held = false) : base(camera, options) {
+      release = new ManualResetEventSlim(!held);
     }
+    public int Count { get { lock (frames) return frames.Count; } }
     public override void handle(ImageOptions a_options, ImageLineUnsignedShort a_image) {
-      Thread.Sleep(delayMs);
+      entered.Set();
+      release.Wait();
       lock (frames) {
-        frames.Add(a_image.stat.frame_number);
+        // Lines that the callback fell too far behind to get are counted lost; the rest come in order.
+        frames.Add(a_image.stat.frame_number - a_image.stat.read_lost_frames);
         // A delivery that never ends stops here rather than hang the run.
         if (frames.Count == 100) setCamera(null, a_options);
       }
@@ -101,10 +111,9 @@ public class AcquisitionTests {
     var lines = new Lines(camera);
     var changes = new Changes(camera);
     camera.startAcquisition();
-    Thread.Sleep(60);
+    Assert.True(Until(() => lines.Count >= 10));
     camera.stopAcquisition();
     lock (lines.frames) {
-      Assert.True(lines.frames.Count >= 10);
       for (int i = 0; i < lines.frames.Count; i++) Assert.Equal((ulong)i, lines.frames[i]);
     }
     Assert.Equal(new[] { (0, (int)AcquisitionStatus.ZALNETIA_ACQUISITION_ACTIVE), (0, (int)AcquisitionStatus.ZALNETIA_ACQUISITION_STOPPED) }, changes.seen);
@@ -115,11 +124,16 @@ public class AcquisitionTests {
   [Fact]
   public void SlowCallbackLeavesTheCameraFree() {
     Camera camera = BackgroundTests.Acquiring();
-    var slow = new Lines(camera, delayMs: 50);
-    Thread.Sleep(120);
-    var watch = Stopwatch.StartNew();
-    Assert.Equal(AcquisitionStatus.ZALNETIA_ACQUISITION_ACTIVE, camera.getAcquisitionStatus());
-    Assert.True(watch.ElapsedMilliseconds < 25);
+    var slow = new Lines(camera, held: true);
+    try {
+      Assert.True(slow.entered.Wait(5000));
+      // The handler is held; a camera that ran it under its lock would not answer.
+      Task<AcquisitionStatus> status = Task.Run(() => camera.getAcquisitionStatus());
+      Assert.True(status.Wait(5000));
+      Assert.Equal(AcquisitionStatus.ZALNETIA_ACQUISITION_ACTIVE, status.Result);
+    } finally {
+      slow.release.Set();
+    }
     Assert.Equal(ReturnCode.ZALNETIA_OK, camera.stopAcquisition());
     GC.KeepAlive(slow);
   }
@@ -193,6 +207,8 @@ public class AcquisitionTests {
     Assert.Equal(601, Pixels(line)[0]);
     // Each image reaches each reader once.
     Assert.Equal(0u, camera.getNextImage(ImageOptions.ZALNETIA_HSNR_RAW, 10).spatial_size);
+    Assert.True(Until(() => images.Count > 0));
+    // No second image follows within ten frame periods.
     Thread.Sleep(20);
     lock (images.frames) Assert.Single(images.frames);
     GC.KeepAlive(images);
