@@ -619,7 +619,8 @@ public class Camera : IDisposable {
   }
 
   public SWIGTYPE_p_std__vectorT_std__pairT_unsigned_int_unsigned_int_t_t getValidIntegrationTimeRanges(uint a_framePeriodUs) {
-    // The opaque vector of ranges is owned by the caller, so disposing it frees the native vector.
+    // The opaque vector of ranges is a new native copy. Its wrapper has no Dispose, so nothing
+    // frees it.
     // Its contents cannot be read through the members shown here.
     SWIGTYPE_p_std__vectorT_std__pairT_unsigned_int_unsigned_int_t_t ret = new SWIGTYPE_p_std__vectorT_std__pairT_unsigned_int_unsigned_int_t_t(ZalneTiaCSharpWrapperPINVOKE.Camera_getValidIntegrationTimeRanges(swigCPtr, a_framePeriodUs), true);
     return ret;

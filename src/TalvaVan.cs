@@ -170,8 +170,8 @@ namespace zalnetia {
         }
 
         public SWIGTYPE_p_std__vectorT_std__string_t getDatacubes() {
-            // This vector wrapper is created with ownership true and frees its native object when
-            // disposed, unlike getPreview.
+            // Each call makes a new native copy of the list. The opaque wrapper has no Dispose, so
+            // nothing frees it.
             return new SWIGTYPE_p_std__vectorT_std__string_t(ZalneTiaCSharpWrapperPINVOKE.FTIRCamera_getDatacubes(swigCPtr), true);
         }
     }

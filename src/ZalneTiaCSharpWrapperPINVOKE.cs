@@ -1866,9 +1866,9 @@ internal partial class ZalneTiaCSharpWrapperPINVOKE {
     public static extern IntPtr Camera_getNextImageCritical__SWIG_2(HandleRef jarg1);
 
     /// <summary>
-    /// The matrix corrections operate on the image line passed as jarg2. The two ints and the
-    /// optional bool select the correction, with trailing defaults dropped in the shorter
-    /// overloads.
+    /// The matrix corrections operate on the raw pixels that jarg2 points at, jarg3 of them. The
+    /// int option and the optional bool select the correction, with trailing defaults dropped in
+    /// the shorter overloads.
     /// </summary>
     [DllImport("ZalneTiaCSharpWrapper", EntryPoint="CSharp_zalnetia_Camera_applyMatrixCorrections__SWIG_0")]
     public static extern int Camera_applyMatrixCorrections__SWIG_0(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4, bool jarg5);
