@@ -12,9 +12,9 @@
 
 namespace zt {
 
-// ImageOptions.cs
+// ImageOptions in Enums.cs
 enum { RAW = 0, BGSUB = 1, RE = 2, RAW_BP = 3, HSNR_RAW = 4, HSNR_RE = 5, HSNR_RAW_BP = 6 };
-// CameraEnums.cs, ShutterStatus.cs, InitStatus in CYVAVO.cs
+// CameraEnums.cs, ShutterStatus.cs, InitStatus in Enums.cs
 enum { ACQ_NOT_INITIALIZED = 0, ACQ_INITIALIZED = 1, ACQ_PREPARED = 2, ACQ_ACTIVE = 3, ACQ_STOPPED = 4 };
 enum { BG_NOT_CALCULATED = 0, BG_CALCULATING = 1, BG_CALCULATED = 2, BG_TOO_OLD = 3 };
 enum { SHUTTER_OPEN = 1, SHUTTER_CLOSED = 2, SHUTTER_PENDING_OPEN = 11, SHUTTER_PENDING_CLOSE = 12 };
