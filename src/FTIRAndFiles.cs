@@ -526,13 +526,13 @@ namespace zalnetia {
             return ret;
         }
 
-        public ConstBufferDouble getCalibrationMatrix(zalnetia.calib_matrix_e a_matrix) {
+        public ConstBufferDouble getCalibrationMatrix(calib_matrix_e a_matrix) {
             // The enum crosses the boundary as its underlying int, so its member values must match
             // the native enumeration.
             return new ConstBufferDouble(ZalneTiaCSharpWrapperPINVOKE.FileReader_getCalibrationMatrix(swigCPtr, (int)a_matrix), true);
         }
 
-        public bool getCalibrationMatrixAvailable(zalnetia.calib_matrix_e a_matrix) {
+        public bool getCalibrationMatrixAvailable(calib_matrix_e a_matrix) {
             // Takes the same int-converted enum as getCalibrationMatrix.
             bool ret = ZalneTiaCSharpWrapperPINVOKE.FileReader_getCalibrationMatrixAvailable(swigCPtr, (int)a_matrix);
             return ret;
@@ -702,7 +702,7 @@ namespace zalnetia {
             }
         }
 
-        public FileWriter(bool arg0) : this(ZalneTiaCSharpWrapperPINVOKE.new_FileWriter__SWIG_0(arg0), true) {
+        public FileWriter(bool a_overwrite) : this(ZalneTiaCSharpWrapperPINVOKE.new_FileWriter__SWIG_0(a_overwrite), true) {
         }
 
         public FileWriter() : this(ZalneTiaCSharpWrapperPINVOKE.new_FileWriter__SWIG_1(), true) {

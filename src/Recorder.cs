@@ -44,7 +44,7 @@ public class Recorder : IDisposable {
   /// <summary>
   /// Both constructors own the native recorder they create.
   /// </summary>
-  public Recorder(bool arg0) : this(ZalneTiaCSharpWrapperPINVOKE.new_Recorder__SWIG_0(arg0), true) {
+  public Recorder(bool a_overwrite) : this(ZalneTiaCSharpWrapperPINVOKE.new_Recorder__SWIG_0(a_overwrite), true) {
   }
 
   public Recorder() : this(ZalneTiaCSharpWrapperPINVOKE.new_Recorder__SWIG_1(), true) {
